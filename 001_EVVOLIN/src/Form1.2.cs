@@ -3,7 +3,6 @@ using System.Management;
 using System.Windows.Forms;
 using System.DirectoryServices;
 using System.Data.SqlServerCe;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace EVVOLIN {
     public partial class Form1 : Form {

@@ -4,7 +4,6 @@ using System.IO.Ports;
 
 using System.Data.SqlServerCe;
 
-using Microsoft.Office.Interop.Excel;
 using System.Management;
 
 namespace EVVOLIN

@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using Application = System.Windows.Forms.Application;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace EVVOLIN
 {

@@ -7,7 +7,6 @@ using System.Management;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Net.NetworkInformation;
 using System.DirectoryServices;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Security.Principal;
 
@@ -21,10 +20,10 @@ namespace EVVOLIN
         {
             // Empty time boxes default to the whole day, 00:00 to 23:59. Text that cannot be
             // parsed as a time will throw at the Convert.ToDateTime calls below.
-            if (textBox16.Text == "")
-                textBox16.Text = "00:00";
-            if (textBox17.Text == "")
-                textBox17.Text = "23:59";
+            if (textBox216.Text == "")
+                textBox216.Text = "00:00";
+            if (textBox217.Text == "")
+                textBox217.Text = "23:59";
 
             using (SqlCeConnection con9 = new SqlCeConnection(conString))
             {
@@ -44,8 +43,8 @@ namespace EVVOLIN
 
                 // Both times are parsed with the same culture and on the same day, so th1 > th2
                 // below means only that the window crosses midnight.
-                th1 = Convert.ToDateTime(textBox16.Text, enGB);
-                th2 = Convert.ToDateTime(textBox17.Text, enGB);
+                th1 = Convert.ToDateTime(textBox216.Text, enGB);
+                th2 = Convert.ToDateTime(textBox217.Text, enGB);
                 int gece = 0;
                 // When the start time is later than the end time, the window crosses midnight, so
                 // the end is moved to the next day. Example: 22:00 to 06:00 becomes today 22:00 to

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Data.SqlServerCe;
 using System.Management;
 using Microsoft.Win32;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.DirectoryServices;
 
 
@@ -14,26 +13,6 @@ namespace EVVOLIN
 {
     public partial class Form1 : Form
     {
-        private struct UdpState
-        {
-            public IPEndPoint EP;
-            public UdpClient UDPClient;
-        }
-        private struct tarihst
-        {
-            public Byte gun;
-            public Byte ay;
-            public Byte yil;
-        }
-        public delegate void AddTolstDiscoveredDevices(object o);
-        public delegate void AsyncCallback(IAsyncResult ar);
-
-        private class Message
-        {
-            [System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "Beep")]
-            public static extern bool Beep(int Frequency, int Duration);
-        }
-
         /// <summary>
         /// Enter or Tab looks up the holder by card number and fills the two name boxes. The same
         /// lookup runs again in textBox203_Leave, so tabbing out can query twice.
@@ -215,7 +194,7 @@ namespace EVVOLIN
                                 ekle.Parameters.AddWithValue("@p24", (dr[23]));
                                 ekle.Parameters.AddWithValue("@p25", (dr[24]));
                                 ekle.Parameters.AddWithValue("@p26", (dr[25]));
-                                ekle.Parameters.AddWithValue("@kullanici", (textBox1.Text));
+                                ekle.Parameters.AddWithValue("@kullanici", (textBox201.Text));
                                 ekle.Parameters.AddWithValue("@giris_tarih", DateTime.Now);
                                 ekle.Parameters.AddWithValue("@kartno", yenito);
                                 try { ekle.ExecuteNonQuery(); }

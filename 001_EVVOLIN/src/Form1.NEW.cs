@@ -93,7 +93,7 @@ namespace EVVOLIN
 
                 // Only the "admin" user may create cards. Everyone else can only update a card
                 // number that already exists.
-                if (textBox1.Text == "admin")
+                if (textBox201.Text == "admin")
                 {
                     using (SqlCeCommand cmd1 = new SqlCeCommand("INSERT INTO kartlar(kartno,ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup) VALUES (@kartno,@ad,@soyad,@sicil,@bolum,@saat_ucret,@tarih1,@tarih2,@g_gecis,@g_sure,@genel_kontor,@anti_pb,@gg_kont,@gs_kont,@kapasite_kont,@kontor_kont,@skontor_kont,@s_disi_kont,@gg_gec_kont,@kart_grup )", con))
                     {
@@ -392,6 +392,8 @@ namespace EVVOLIN
                 // The connection string is handed over before Show so the child form has it when
                 // it loads.
                 childForm.ReceiveValue(conString);
+                // The group grids are read again when the window closes.
+                childForm.FormClosed += delegate { kart_gruplari_oku(); };
                 childForm.Show();
             }
 
@@ -516,7 +518,7 @@ namespace EVVOLIN
                     // kart_oku and kartoku run before the group grid is read, so the ticked row
                     // reflects the card just loaded.
                     kart_oku();
-                    kartoku();
+                    kart_oku();
                     for (j = 0; j < dataGridView5.RowCount; j++)
                     {
                         if ((dataGridView5[0, j].Value != null) && (Convert.ToBoolean(dataGridView5[0, j].Value)))
@@ -868,12 +870,12 @@ namespace EVVOLIN
         {
             listBox4.Items.Clear();
 
-            // The current search fields are copied to textBox19, textBox18, textBox14 and
-            // textBox15 before the list is rebuilt.
-            textBox19.Text = textBox103.Text;
-            textBox18.Text = textBox104.Text;
-            textBox14.Text = textBox105.Text;
-            textBox15.Text = textBox106.Text;
+            // The current search fields are copied to textBox219, textBox218, textBox214 and
+            // textBox215 before the list is rebuilt.
+            textBox219.Text = textBox103.Text;
+            textBox218.Text = textBox104.Text;
+            textBox214.Text = textBox105.Text;
+            textBox215.Text = textBox106.Text;
 
             using (SqlCeConnection cn = new SqlCeConnection(conString))
             {

@@ -48,7 +48,7 @@ namespace EVVOLIN
                 {
                     // The trailing % turns the input into a prefix match. An empty textbox becomes
                     // "%" and lists every card.
-                    string pkart = textBox19.Text + "%";
+                    string pkart = textBox219.Text + "%";
 
                     using (SqlCeCommand dataCommand = new SqlCeCommand(
                                "SELECT kartno,ad,soyad,sicil FROM KARTLAR  where (kartno like @kartno ) order by kartno", oDb))
@@ -73,7 +73,7 @@ namespace EVVOLIN
 
                 if (parametre == 1)
                 {
-                    string padka = textBox18.Text + "%";
+                    string padka = textBox218.Text + "%";
 
 
                     using (SqlCeCommand myCommand = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where (ad like @ad )  order by ad", oDb))
@@ -98,7 +98,7 @@ namespace EVVOLIN
                 }
                 if (parametre == 2)
                 {
-                    string padka = textBox14.Text + "%";
+                    string padka = textBox214.Text + "%";
 
 
                     using (SqlCeCommand myCommand = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where (soyad like @soyad )  order by soyad", oDb))
@@ -124,7 +124,7 @@ namespace EVVOLIN
  
                 if (parametre == 3)
                 {
-                    string padka = textBox15.Text + "%";
+                    string padka = textBox215.Text + "%";
 
 
                     using (SqlCeCommand myCommand = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where (sicil like @sicil )  order by sicil", oDb))

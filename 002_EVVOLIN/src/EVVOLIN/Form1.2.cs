@@ -294,7 +294,7 @@ namespace EVVOLIN
                 // differ in their first character.
                 ethtx9[0] = 4;
                 ethtx9[1] = 2;
-                string kk = comboBox1.Text.Substring(0, 1);
+                string kk = comboBox35.Text.Substring(0, 1);
                 char pp = Convert.ToChar(kk);
                 ethtx9[2] = Convert.ToByte(pp);
                 ethtx9[3] = 0;
@@ -306,7 +306,7 @@ namespace EVVOLIN
                 SendPacket(1);
                 if (bytes[0] == 49)
                 {
-                    toolStripStatusLabel1.Text = comboBox1.Text + " olarak değiştirildi ...";
+                    toolStripStatusLabel1.Text = comboBox35.Text + " olarak değiştirildi ...";
                     timer1.Enabled = true;
                     toolStripStatusLabel1.Visible = true;
                     tools = 0;
@@ -624,11 +624,12 @@ namespace EVVOLIN
         }
 
         /// <summary>
-        /// Sends the same command 18 as checkBox2_Click. Only the status text is different.
+        /// Sends the same command 18 as checkBox2_Click, with checkBox5's state. Only the status
+        /// text is different.
         /// </summary>
         private void checkBox2_Click_1(object sender, EventArgs e)
         {
-            if (checkBox2.Checked)
+            if (checkBox5.Checked)
             { ethtx9[1] = 1; }
             else
             {
@@ -762,7 +763,7 @@ namespace EVVOLIN
                     textBox19.Enabled = true;
                     textBox20.Enabled = true;
                     textBox21.Enabled = true;
-                    comboBox1.Enabled = true;
+                    comboBox35.Enabled = true;
                     comboBox2.Enabled = true;
                     textBox12.Enabled = true;
                     textBox13.Enabled = true;

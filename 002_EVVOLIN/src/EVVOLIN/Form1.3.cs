@@ -104,7 +104,7 @@ namespace EVVOLIN
                  textBox19.Enabled = false;
                  textBox20.Enabled = false;
                  textBox21.Enabled = false;
-                 comboBox1.Enabled = false;
+                 comboBox35.Enabled = false;
                  comboBox2.Enabled = false;
                  textBox12.Enabled = false;
                  textBox13.Enabled = false;
@@ -212,9 +212,9 @@ namespace EVVOLIN
                     // the modulo, a sum of 260 becomes 4 and never makes Convert.ToByte overflow.
                     ethtx9[7] =   Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                     ethtx9[8] =9;
-                    // no(1) sends ethtx9 and leaves the reply in bytes; every check after this
+                    // SendPacket(1) sends ethtx9 and leaves the reply in bytes; every check after this
                     // reads that shared buffer.
-                    no(1);
+                    SendPacket(1);
 
 
                         // A first reply byte of 49 (ASCII '1') means the request succeeded. Any
@@ -414,32 +414,32 @@ namespace EVVOLIN
                             // Only 'S' at byte 53 means a static address; any other byte is shown
                             // as an automatic address.
                             if (cx == 'S')
-                                comboBox1.Text = "STATİK IP";
+                                comboBox35.Text = "STATİK IP";
                             else
-                                comboBox1.Text = "OTOMATİK IP";
+                                comboBox35.Text = "OTOMATİK IP";
 
 
                             // Byte 4 gives the direction: 0 none, 1 entry, 2 exit. Other values
                             // leave the combo text unchanged.
                             if (bytes[4] == 1)
-                                comboBox7.Text = "GİRİŞ";
+                                comboBox36.Text = "GİRİŞ";
                             if (bytes[4] == 2)
-                                comboBox7.Text = "ÇIKIŞ";
+                                comboBox36.Text = "ÇIKIŞ";
                             if (bytes[4] == 0)
-                                comboBox7.Text = "YOK";
+                                comboBox36.Text = "YOK";
 
                             if (bytes[27] == 0)
-                                comboBox32.Text = "YAPMA";
+                                comboBox37.Text = "YAPMA";
                             if (bytes[27] == 1)
-                                comboBox32.Text = "TERMİNAL";
+                                comboBox37.Text = "TERMİNAL";
                             if (bytes[27] == 2)
-                                comboBox32.Text = "KART";
+                                comboBox37.Text = "KART";
                             if (bytes[27] == 3)
-                                comboBox32.Text = "ONLINE";
+                                comboBox37.Text = "ONLINE";
                             if (bytes[27] == 4)
-                                comboBox32.Text = "UONLINE";
+                                comboBox37.Text = "UONLINE";
                             if (bytes[27] == 5)
-                                comboBox32.Text = "BİLGİ_KYT";
+                                comboBox37.Text = "BİLGİ_KYT";
 
 
                             // Byte 106 carries the display rotation as fixed codes for 0, 90, 180
@@ -756,7 +756,7 @@ namespace EVVOLIN
                                 textBox19.Enabled = true;
                                 textBox20.Enabled = true;
                                 textBox21.Enabled = true;
-                                comboBox1.Enabled = true;
+                                comboBox35.Enabled = true;
                                 comboBox2.Enabled = true;
                                 textBox12.Enabled = true;
                                 textBox13.Enabled = true;
@@ -825,7 +825,7 @@ namespace EVVOLIN
                 textBox19.Enabled = true;
                 textBox20.Enabled = true;
                 textBox21.Enabled = true;
-                comboBox1.Enabled = true;
+                comboBox35.Enabled = true;
                 comboBox2.Enabled = true;
                 textBox12.Enabled = true;
                 textBox13.Enabled = true;
@@ -880,7 +880,7 @@ namespace EVVOLIN
                 ethtx9[6] = 0;
                 ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                 ethtx9[8] = 9;
-                no(1);
+                SendPacket(1);
 
                 if (bytes[0] == 49)
                 {
@@ -919,7 +919,7 @@ namespace EVVOLIN
             ethtx9[6] = 0;
             ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
             ethtx9[8] = 9;
-            no(1);
+            SendPacket(1);
 
             if (bytes[0] == 49)
             {
@@ -960,7 +960,7 @@ namespace EVVOLIN
                 ethtx9[6] = 0;
                 ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                 ethtx9[8] = 9;
-                no(1);
+                SendPacket(1);
 
 
                 if (bytes[0] == 49)
@@ -1019,7 +1019,7 @@ namespace EVVOLIN
                 ethtx9[6] = 0;
                 ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                 ethtx9[8] = 9;
-                no(1);
+                SendPacket(1);
 
 
                 if (bytes[0] == 49)
@@ -1069,11 +1069,11 @@ namespace EVVOLIN
         /// Sends only when antiyontik was set by a mouse click on the combo, so setting the text
         /// from a read does not send anything back.
         /// </summary>
-        private void comboBox7_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void comboBox36_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (tusaktif != 1)
             {
-                if ((antiyontik != 0)  && (comboBox7.Text != ""))
+                if ((antiyontik != 0)  && (comboBox36.Text != ""))
                 {
                     tusaktif = 1;
                     ethtx9[0] = 14;
@@ -1082,7 +1082,7 @@ namespace EVVOLIN
 
                     // Only the first letter is checked: Y sends 0, G sends 1 and Ç sends 2. Any
                     // other letter leaves the previous byte 2 in the frame.
-                    string bslnk = comboBox7.Text.Substring(0, 1);
+                    string bslnk = comboBox36.Text.Substring(0, 1);
                     Char c1;
                     c1 = Convert.ToChar(bslnk);
 
@@ -1100,11 +1100,11 @@ namespace EVVOLIN
                     ethtx9[6] = 0;
                     ethtx9[7] = Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                     ethtx9[8] = 9;
-                    no(1);
+                    SendPacket(1);
 
                     if (bytes[0] == 49)
                     {
-                        toolStripStatusLabel1.Text = comboBox7.Text + " olarak değiştirildi ...";
+                        toolStripStatusLabel1.Text = comboBox36.Text + " olarak değiştirildi ...";
                         timer1.Enabled = true;
                         toolStripStatusLabel1.Visible = true;
                         tools = 0;
@@ -1128,7 +1128,7 @@ namespace EVVOLIN
 
         }
 
-        private void comboBox7_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void comboBox36_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             antiyontik = 1;
         }

@@ -11,21 +11,21 @@ namespace EVVOLIN
     public partial class Form1 : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Sends the access mode chosen in comboBox32 as a 9-byte command: code 42, mode, five zero
+        /// Sends the access mode chosen in comboBox37 as a 9-byte command: code 42, mode, five zero
         /// bytes, checksum, terminator 9.
         /// </summary>
-        void comboBox32_SelectedIndexChanged(object sender, System.EventArgs e)
+        void comboBox37_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int yy;
             // accsesstik is set only by a mouse click on the box, so only a selection the user
             // makes sends a packet; tusaktif blocks a second command while one is in progress.
-            if (tusaktif != 1 && accsesstik != 0 && comboBox32.Text != "")
+            if (tusaktif != 1 && accsesstik != 0 && comboBox37.Text != "")
             {
                 tusaktif = 1;
                 ethtx9[0] = 42;
                 // Only the first letter of the entry selects the mode, so item texts must keep
                 // these leading letters.
-                string s = comboBox32.Text.Substring(0, 1);
+                string s = comboBox37.Text.Substring(0, 1);
                 char c1 = Convert.ToChar(s);
                 if (c1 == 'Y')
                 {
@@ -68,7 +68,7 @@ namespace EVVOLIN
                 // reported as a failure.
                 if (bytes[0] == 49)
                 {
-                    toolStripStatusLabel1.Text = "Accsess " + comboBox32.Text + " olarak değiştirildi ...";
+                    toolStripStatusLabel1.Text = "Accsess " + comboBox37.Text + " olarak değiştirildi ...";
                     // timer1 and tools are set the same way on both branches, so the status text
                     // is shown whichever way the command ends.
                     timer1.Enabled = true;
@@ -90,7 +90,7 @@ namespace EVVOLIN
             tusaktif = 0;
         }
 
-        private void comboBox32_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        private void comboBox37_MouseClick(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             accsesstik = 1;
         }
@@ -427,7 +427,6 @@ namespace EVVOLIN
             public IPEndPoint RemoteEndPoint;
             public UdpClient UDPClient;
         }
-        public delegate void AsyncCallback(IAsyncResult ar);
         /// <summary>
         /// The date is stored one byte per field, so the year fits in 0 to 255.
         /// </summary>

@@ -121,7 +121,7 @@ namespace EVVOLIN
                             // Discovery uses the limited broadcast address on port 30407. The
                             // local socket binds the same port so terminal replies, sent to that
                             // port, reach this client.
-                            GlobalUDP.RemoteEndPoint = new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30407);
+                            GlobalUDP.RemoteEndPoint = new IPEndPoint(IPAddress.Parse(yayinadres), 30407);
                             IPEndPoint refEP = new IPEndPoint(IPAddress.Any, 30407);
                             byte[] sendbuf = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
                             GlobalUDP.UDPClient.Client.Bind(refEP);
@@ -129,7 +129,7 @@ namespace EVVOLIN
                             // BeginReceive is armed before the first Send. Otherwise a fast reply
                             // could arrive before anything is listening for it.
                             GlobalUDP.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback), GlobalUDP);
-                            GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30407));
+                            GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse(yayinadres), 30407));
                         }
                         catch
                         {
@@ -149,7 +149,7 @@ namespace EVVOLIN
                 {
                     listView1.Items.Clear();
                     byte[] sendbuf = Encoding.ASCII.GetBytes("Discovery: Who is out there?");                    
-                    GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30407));
+                    GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse(yayinadres), 30407));
                 }
                 catch
                 {
@@ -262,7 +262,6 @@ namespace EVVOLIN
             }
         }
 
-        public delegate void AddTolstDiscoveredDevices(Object o);
         public void ReceiveCallback(IAsyncResult ar)
         {
             // After InitPhase moves past 1, incoming replies are ignored and no new receive is
@@ -329,7 +328,7 @@ namespace EVVOLIN
                 byte[] sendbuf = Encoding.ASCII.GetBytes("Discovery: Who is out there?");                
                 // Reuses GlobalUDP.UDPClient, so this needs the first-display setup to have
                 // already happened; otherwise the send goes through an unbound client.
-                GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), 30407));
+                GlobalUDP.UDPClient.Send(sendbuf, sendbuf.Length, new IPEndPoint(IPAddress.Parse(yayinadres), 30407));
             }         
             catch
             {
@@ -424,7 +423,7 @@ namespace EVVOLIN
             // 5+15+6+24+13+45+6+30 = 144.
             ethtx10[8] = System.Convert.ToByte((ethtx10[1] + ethtx10[2] + ethtx10[3] + ethtx10[4] + ethtx10[5] + ethtx10[6] + ethtx10[7] + ethtx10[0]) % 256);
             ethtx10[9] = 10;
-            no(6);
+            SendPacket(6);
             // An ASCII '1' (49) in the first reply byte means the terminal accepted the command.
             // Anything else is shown as a failure.
             if (bytes[0] == 49)
@@ -526,6 +525,11 @@ namespace EVVOLIN
                 file51.Close();
                 datapath = deger5;
                 conString = "Data Source = " + deger5 + ";File Mode=Read Write ; password = " + sifre;
+                // The card and report tabs start filled from the database.
+                kartlar_oku();
+                bolum_oku();
+                kart_gruplari_oku();
+                rapor_tablolari_oku();
             }
             textBox99.Focus();
             textBox99.Select();//cursor visible
@@ -670,7 +674,7 @@ namespace EVVOLIN
                 ethtx9[6] = System.Convert.ToByte(0);
                 ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);	//checksum
                 ethtx9[8] = System.Convert.ToByte(9);
-                no(1);
+                SendPacket(1);
                 if (bytes[0] == 49)
                 {
                     toolStripStatusLabel1.Text = "Kart okuma modu değiştirildi ...";
@@ -701,7 +705,7 @@ namespace EVVOLIN
                 // The checksum covers bytes 0..33, mod 256.
                 ethtx36[34] = System.Convert.ToByte((ethtx36[0] + ethtx36[1] + ethtx36[2] + ethtx36[3] + ethtx36[4] + ethtx36[5] + ethtx36[6] + ethtx36[7] + ethtx36[8] + ethtx36[9] + ethtx36[10] + ethtx36[11] + ethtx36[12] + ethtx36[13] + ethtx36[14] + ethtx36[15] + ethtx36[16] + ethtx36[17] + ethtx36[18] + ethtx36[19] + ethtx36[20] + ethtx36[21] + ethtx36[22] + ethtx36[23] + ethtx36[24] + ethtx36[25] + ethtx36[26] + ethtx36[27] + ethtx36[28] + ethtx36[29] + ethtx36[30] + ethtx36[31] + ethtx36[32] + ethtx36[33]) % 256);	//checksum
                 ethtx36[35] = System.Convert.ToByte(36);
-                no(2);
+                SendPacket(2);
                 if (bytes[0] == 49)
                 {
                     toolStripStatusLabel1.Text = "Olumlu mesaj değiştirildi ...";
@@ -738,7 +742,7 @@ namespace EVVOLIN
             ethtx9[6] = System.Convert.ToByte(0);
             ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);	//checksum
             ethtx9[8] = System.Convert.ToByte(9);
-            no(4);
+            SendPacket(4);
             if (bytes1[0] == 49)
             {
                 // The clock display is skipped while another exchange holds the busy flag. The
@@ -799,7 +803,7 @@ namespace EVVOLIN
                             ethtx9[6] = System.Convert.ToByte(0);
                             ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);	//checksum
                             ethtx9[8] = System.Convert.ToByte(9);
-                            no(1);
+                            SendPacket(1);
                             if (bytes[0] == 49)
                             {
                                 toolStripStatusLabel1.Text = "Aynı kartı okuma aralığı değiştirildi ...";
@@ -855,7 +859,7 @@ namespace EVVOLIN
                             ethtx9[6] = System.Convert.ToByte(0);
                             ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);	//checksum
                             ethtx9[8] = System.Convert.ToByte(9);
-                            no(1);
+                            SendPacket(1);
                             if (bytes[0] == 49)
                             {
                                 toolStripStatusLabel1.Text = "Mesaj süresi değiştirildi ...";
@@ -911,7 +915,7 @@ namespace EVVOLIN
                             ethtx9[6] = System.Convert.ToByte(0);
                             ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);	//checksum
                             ethtx9[8] = System.Convert.ToByte(9);
-                            no(1);
+                            SendPacket(1);
                             if (bytes[0] == 49)
                             {
                                 toolStripStatusLabel1.Text = "Yeşil ışık süresi değiştirildi ...";
