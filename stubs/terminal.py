@@ -149,7 +149,8 @@ def udp():
         log('UDP', peer, 'discovery')
         port = bytes([a.port % 256, a.port // 256]).decode('latin-1')
         lines = ['PARITE', port, a.host, 'GRP%s %s' % (a.group, a.host), 'STATIK' if s[53] == ord('S') else 'OTOMATIK']
-        u.sendto('\r\n'.join(lines).encode('latin-1'), peer)
+        # Terminals answer on the discovery port, where the program's bound client listens.
+        u.sendto('\r\n'.join(lines).encode('latin-1'), (peer[0], 30407))
 
 threading.Thread(target=udp, daemon=True).start()
 log('terminal stand-in on %s (tcp %d, udp 30407)' % (a.host, a.port))

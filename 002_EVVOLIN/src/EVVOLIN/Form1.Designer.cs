@@ -1107,6 +1107,7 @@ this.comboBox34.Items.AddRange(new object[] {
 this.comboBox34.Location = new System.Drawing.Point(431, 225);
 this.comboBox34.Name = "comboBox34";
 this.comboBox34.Size = new System.Drawing.Size(100, 23);
+this.comboBox34.Enabled = false;
 this.comboBox34.SelectedIndexChanged += new System.EventHandler(this.comboBox34_SelectedIndexChanged);
 this.comboBox34.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox34_MouseClick);
             // 
@@ -1154,6 +1155,7 @@ this.comboBox18.Items.AddRange(new object[] {
 this.comboBox18.Location = new System.Drawing.Point(77, 256);
 this.comboBox18.Name = "comboBox18";
 this.comboBox18.Size = new System.Drawing.Size(80, 23);
+this.comboBox18.Enabled = false;
             // 
             // button2
             // 
@@ -1162,6 +1164,7 @@ this.button2.Name = "button2";
 this.button2.Size = new System.Drawing.Size(110, 23);
 this.button2.Text = "GÖNDER";
 this.button2.UseVisualStyleBackColor = true;
+this.button2.Enabled = false;
 this.button2.Click += new System.EventHandler(this.button2_Click_2);
             // 
             // label23
@@ -1189,6 +1192,7 @@ this.comboBox19.Items.AddRange(new object[] {
 this.comboBox19.Location = new System.Drawing.Point(352, 256);
 this.comboBox19.Name = "comboBox19";
 this.comboBox19.Size = new System.Drawing.Size(80, 23);
+this.comboBox19.Enabled = false;
             // 
             // button8
             // 
@@ -1206,6 +1210,7 @@ this.button10.Name = "button10";
 this.button10.Size = new System.Drawing.Size(110, 23);
 this.button10.Text = "OLUMLU MESAJ";
 this.button10.UseVisualStyleBackColor = true;
+this.button10.Enabled = false;
 this.button10.Click += new System.EventHandler(this.button10_Click);
             // 
             // label24
@@ -1222,6 +1227,7 @@ this.hScrollBar1.Name = "hScrollBar1";
 this.hScrollBar1.Size = new System.Drawing.Size(150, 23);
 this.hScrollBar1.Minimum = 40;
 this.hScrollBar1.Maximum = 74;
+this.hScrollBar1.Enabled = false;
 this.hScrollBar1.MouseCaptureChanged += new System.EventHandler(this.hScrollBar1_MouseCaptureChanged);
             // 
             // textBox6
@@ -1244,6 +1250,7 @@ this.hScrollBar2.Name = "hScrollBar2";
 this.hScrollBar2.Size = new System.Drawing.Size(150, 23);
 this.hScrollBar2.Minimum = -127;
 this.hScrollBar2.Maximum = 136;
+this.hScrollBar2.Enabled = false;
 this.hScrollBar2.ValueChanged += new System.EventHandler(this.hScrollBar2_ValueChanged);
             // 
             // textBox5
