@@ -270,12 +270,12 @@ namespace EVVOLIN
             for (int t = 0; t < term_say; t++)
             {
                 terminalid = term_id[t];
-                bytes = new byte[516];
                 try
                 {
                     tcpClient[nbag] = new TcpClient();
                     tcpClient[nbag].ReceiveBufferSize = 516;
                     tcpClient[nbag].ReceiveTimeout = 3000;
+                    bytes = new byte[tcpClient[nbag].ReceiveBufferSize];
                     tcpClient[nbag].Connect(term_ip[t], term_port[t]);
                     NetworkStream clientStream = tcpClient[nbag].GetStream();
                     sendBytes = Encoding.ASCII.GetBytes("aaa");

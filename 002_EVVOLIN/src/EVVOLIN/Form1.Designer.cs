@@ -1952,6 +1952,8 @@ this.checkBox26.Name = "checkBox26";
 this.checkBox26.Size = new System.Drawing.Size(120, 23);
 this.checkBox26.Text = "Anti passback";
 this.checkBox26.UseVisualStyleBackColor = true;
+this.checkBox26.Checked = true;
+this.checkBox26.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox23
             // 
@@ -1960,6 +1962,8 @@ this.checkBox23.Name = "checkBox23";
 this.checkBox23.Size = new System.Drawing.Size(120, 23);
 this.checkBox23.Text = "Gün geçiş kont.";
 this.checkBox23.UseVisualStyleBackColor = true;
+this.checkBox23.Checked = true;
+this.checkBox23.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox25
             // 
@@ -1968,6 +1972,8 @@ this.checkBox25.Name = "checkBox25";
 this.checkBox25.Size = new System.Drawing.Size(120, 23);
 this.checkBox25.Text = "Gece-gündüz";
 this.checkBox25.UseVisualStyleBackColor = true;
+this.checkBox25.Checked = true;
+this.checkBox25.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox24
             // 
@@ -1976,6 +1982,8 @@ this.checkBox24.Name = "checkBox24";
 this.checkBox24.Size = new System.Drawing.Size(120, 23);
 this.checkBox24.Text = "Süre kont.";
 this.checkBox24.UseVisualStyleBackColor = true;
+this.checkBox24.Checked = true;
+this.checkBox24.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox30
             // 
@@ -1984,6 +1992,8 @@ this.checkBox30.Name = "checkBox30";
 this.checkBox30.Size = new System.Drawing.Size(120, 23);
 this.checkBox30.Text = "Kontör kont.";
 this.checkBox30.UseVisualStyleBackColor = true;
+this.checkBox30.Checked = true;
+this.checkBox30.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox27
             // 
@@ -1992,6 +2002,8 @@ this.checkBox27.Name = "checkBox27";
 this.checkBox27.Size = new System.Drawing.Size(120, 23);
 this.checkBox27.Text = "Kapasite kont.";
 this.checkBox27.UseVisualStyleBackColor = true;
+this.checkBox27.Checked = true;
+this.checkBox27.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox29
             // 
@@ -2000,6 +2012,8 @@ this.checkBox29.Name = "checkBox29";
 this.checkBox29.Size = new System.Drawing.Size(120, 23);
 this.checkBox29.Text = "Saat kontör";
 this.checkBox29.UseVisualStyleBackColor = true;
+this.checkBox29.Checked = true;
+this.checkBox29.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // checkBox28
             // 
@@ -2008,6 +2022,8 @@ this.checkBox28.Name = "checkBox28";
 this.checkBox28.Size = new System.Drawing.Size(120, 23);
 this.checkBox28.Text = "Saat dışı kont.";
 this.checkBox28.UseVisualStyleBackColor = true;
+this.checkBox28.Checked = true;
+this.checkBox28.CheckState = System.Windows.Forms.CheckState.Checked;
             // 
             // button49
             // 
