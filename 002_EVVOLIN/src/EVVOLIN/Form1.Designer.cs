@@ -1820,6 +1820,7 @@ this.textBox106.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox10
 this.comboBox7.Location = new System.Drawing.Point(49, 70);
 this.comboBox7.Name = "comboBox7";
 this.comboBox7.Size = new System.Drawing.Size(150, 23);
+this.comboBox7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 this.comboBox7.MouseDown += new System.Windows.Forms.MouseEventHandler(this.comboBox7_MouseDown);
             // 
             // button54
