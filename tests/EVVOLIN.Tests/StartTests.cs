@@ -30,5 +30,29 @@ INSERT INTO kartlar(kartno, ad, soyad, sicil, kart_grup) VALUES (1234, 'ALI', 'V
                 Assert.False(app.Get<Label>("label2").Visible);
             }
         }
+    
+        [Fact]
+        public void StatusLabelBlinksThenStops()
+        {
+            using (var app = new App(terminal: false))
+            {
+                var label = app.Get<ToolStripStatusLabel>("toolStripStatusLabel1");
+                var timer = app.Get<Timer>("timer1");
+                app.Set("tools", 0);
+                label.Visible = true;
+                timer.Enabled = true;
+                app.Click("timer1_Tick");
+                Assert.False(label.Visible);
+                Assert.Equal(300, timer.Interval);
+                app.Click("timer1_Tick");
+                Assert.True(label.Visible);
+                Assert.Equal(1200, timer.Interval);
+                app.Set("tools", 10);
+                app.Click("timer1_Tick");
+                Assert.False(label.Visible);
+                Assert.False(timer.Enabled);
+                Assert.Equal(System.Drawing.Color.DimGray, app.Get<Button>("button3").BackColor);
+            }
+        }
     }
 }
