@@ -515,7 +515,7 @@ namespace EVVOLIN
                     textBox104.Text = bol1[1].Trim();
                     textBox105.Text = bol1[2].Trim();
 
-                    // kart_oku and kartoku run before the group grid is read, so the ticked row
+                    // kart_oku runs before the group grid is read, so the ticked row
                     // reflects the card just loaded.
                     kart_oku();
                     kart_oku();
