@@ -325,9 +325,9 @@ namespace EVVOLIN
                 File.Delete(yadres2);
             }
             StreamWriter SW74;
-            // Because the file was just deleted, AppendText creates it fresh, so this replaces the
-            // content rather than appending.
-            SW74 = File.AppendText(yadres2);
+            // Because the file was just deleted, the appending writer creates it fresh, so this
+            // replaces the content rather than appending.
+            SW74 = new StreamWriter(yadres2, true, System.Text.Encoding.GetEncoding("iso-8859-9"));
             string args = textBox85.Text;
             SW74.WriteLine(args);
             args = textBox86.Text;
@@ -397,7 +397,7 @@ namespace EVVOLIN
                     File.Delete(yadres2);
                 }
                 StreamWriter SW76;
-                SW76 = File.AppendText(yadres2);
+                SW76 = new StreamWriter(yadres2, true, System.Text.Encoding.GetEncoding("iso-8859-9"));
                 string args = textBox85.Text;
                 SW76.WriteLine(args);
                 args = textBox86.Text;
@@ -462,8 +462,8 @@ namespace EVVOLIN
         }
 
         /// <summary>
-        /// Writes the checkBox33 state twice, so path.txt gets five lines here against four from
-        /// the other writers.
+        /// Writes the four lines of checkBox33_Click and the terminal group filter (textBox101) as
+        /// line 5, where Form1_Load reads it back.
         /// </summary>
         private void checkBox34_Click(object sender, EventArgs e)
         {
@@ -475,7 +475,7 @@ namespace EVVOLIN
             }
 
             StreamWriter SW80;
-            SW80 = File.AppendText(yadres3);
+            SW80 = new StreamWriter(yadres3, true, System.Text.Encoding.GetEncoding("iso-8859-9"));
             string args = textBox85.Text;
             SW80.WriteLine(args);
             args = textBox86.Text;
@@ -499,7 +499,7 @@ namespace EVVOLIN
                 args = "0";
             }
             SW80.WriteLine(args);
-            SW80.WriteLine(args);
+            SW80.WriteLine(textBox101.Text);
 
             SW80.Close();
 

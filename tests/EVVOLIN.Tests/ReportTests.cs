@@ -230,7 +230,7 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
                 app.Click("checkBox33_Click");
                 Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "7", "1" }, File.ReadAllLines(pathTxt));
                 app.Click("checkBox34_Click");
-                Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "7", "1", "1" }, File.ReadAllLines(pathTxt));
+                Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "7", "1", "" }, File.ReadAllLines(pathTxt));
             }
         }
     }

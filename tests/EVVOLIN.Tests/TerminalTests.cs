@@ -70,6 +70,7 @@ namespace EVVOLIN.Tests
                 Assert.Equal("Terminal ID:  01TERMINAL", app.Get<Label>("label80").Text);
                 Assert.True(app.Get<CheckBox>("checkBox32").Checked);
                 Assert.False(app.Get<Button>("button1").Visible);
+                Assert.False(app.Text("textBox96").Enabled || app.Get<CheckBox>("checkBox5").Enabled);
                 Assert.Contains("frame len=9 cmd=2 ok", app.TerminalLog);
             }
         }
@@ -88,6 +89,7 @@ namespace EVVOLIN.Tests
                 app.Enter("textBox1", "123456", "textBox1_KeyPress");
                 Assert.Equal("Şifre kabul edildi ...", app.Status);
                 Assert.True(app.Get<Button>("button1").Visible);
+                Assert.True(app.Get<Button>("button2").Visible && app.Get<Button>("button10").Visible);
                 Assert.Contains("127.0.0.2;9747;01TERMINAL;127.0.0.2;GRP1 127.0.0.2;;;STATİK IP", System.IO.File.ReadAllText(System.IO.Path.Combine(app.Dir, "ipler.txt")));
 
                 Assert.False(app.Get<ComboBox>("comboBox18").Enabled);
@@ -165,9 +167,10 @@ namespace EVVOLIN.Tests
                 app.Text("textBox96").Text = "1000";
                 app.Click("button11_Click");
                 Assert.Equal("Para yüklemesi yapıldı ...", app.Status);
-                app.Get<ComboBox>("comboBox18").SelectedIndex = 3;
+                app.Get<ComboBox>("comboBox18").SelectedIndex = 9;
                 app.Click("button2_Click_2");
-                Assert.Equal("3 olarak değiştirildi ...", app.Status);
+                Assert.Equal("10 olarak değiştirildi ...", app.Status);
+                Assert.Contains("cmd=10 ok -> [10, 1, 10,", app.TerminalLog);
                 app.Get<ComboBox>("comboBox19").SelectedIndex = 4;
                 app.Click("button10_Click_1");
                 Assert.Equal("4 olarak değiştirildi ...", app.Status);
@@ -181,7 +184,7 @@ namespace EVVOLIN.Tests
                 Assert.Equal("2", app.Text("textBox3").Text);
                 Assert.Equal(new[] { "127", "0", "0", "9" }, new[] { "textBox64", "textBox63", "textBox62", "textBox61" }.Select(n => app.Text(n).Text));
                 Assert.Equal("1000", app.Text("textBox97").Text);
-                Assert.Equal(3, app.Get<ComboBox>("comboBox18").SelectedIndex);
+                Assert.Equal("10", app.Get<ComboBox>("comboBox18").Text);
                 Assert.Equal(4, app.Get<ComboBox>("comboBox19").SelectedIndex);
                 app.Enter("textBox1", "123456", "textBox1_KeyPress");
                 Assert.Equal("Hatalı şifre tekrar deneyiniz ...", app.Status);
@@ -279,11 +282,16 @@ namespace EVVOLIN.Tests
         {
             using (var app = Unlocked())
             {
+                app.Text("textBox3").Text = "2";
+                app.Click("button9_Click");
+                Assert.Equal("Kart okuma modu değiştirildi ...", app.Status);
                 app.StopTerminal();
                 App.Pump(300);
+                for (int i = 0; i < 3; i++) { app.Click("timer2_Tick"); App.Pump(100); }
                 app.Click("button9_Click");
-                app.Click("button9_Click");
-                Assert.Contains(app.Status, new[] { "TERMİNAL ID:1 haberleşemiyor ...", "İşlem tamamlanamadı tekrar deneyiniz ..." });
+                Assert.Equal("İşlem tamamlanamadı tekrar deneyiniz ...", app.Status);
+                app.Click("button5_Click");
+                Assert.Equal("İşlem tamamlanamadı tekrar deneyiniz ...", app.Status);
                 Assert.True(app.Form.Visible);
             }
         }
@@ -296,8 +304,18 @@ namespace EVVOLIN.Tests
                 app.Get<ColorDialog>("colorDialog1").Color = System.Drawing.Color.Red;
                 app.Call("tabPage1_MouseClick", app.Form, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), app.Get<TabPage>("tabPage1").BackColor.ToArgb());
+                app.Call("tabPage2_MouseClick", app.Form, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), app.Get<TabPage>("tabPage2").BackColor.ToArgb());
                 Assert.Equal(System.Net.Dns.GetHostName(), app.Text("textBox83").Text);
                 Assert.Contains(System.Net.Dns.GetHostEntry(app.Text("textBox83").Text).AddressList[0] + "  ", app.Text("textBox84").Text);
+
+                app.Text("textBox86").Text = "D:\\YEDEK\\ŞUBE\\";
+                app.Text("textBox101").Text = "1";
+                app.Click("checkBox34_Click");
+                app.Text("textBox86").Text = app.Text("textBox101").Text = "";
+                app.Call("Form1_Load", app.Form, System.EventArgs.Empty);
+                Assert.Equal("D:\\YEDEK\\ŞUBE\\", app.Text("textBox86").Text);
+                Assert.Equal("1", app.Text("textBox101").Text);
             }
         }
     }

@@ -746,6 +746,8 @@ namespace EVVOLIN
                     textBox1.Text = "";
                     textBox1.UseSystemPasswordChar = false;
                     button1.Visible = true;
+                    button2.Visible = true;
+                    button10.Visible = true;
                     button5.Visible = true;
                     button6.Visible = true;
                     button7.Visible = true;
@@ -831,17 +833,17 @@ namespace EVVOLIN
                 try
                 {
 
+                    // The reply buffer is filled with spaces before each write. Bytes the terminal
+                    // does not send stay as spaces (32), never 49, so a short reply cannot pass
+                    // for success.
+                    space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                    bytes = Encoding.ASCII.GetBytes(space);
+
                     NetworkStream serverStream = tcpClient[nbag].GetStream();
                     sendBytes = null;
                     sendBytes = ethtx9;
 
                     serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                    // The reply buffer is filled with spaces before each read. Bytes the terminal
-                    // does not send stay as spaces (32), never 49, so a short reply cannot pass
-                    // for success.
-                    space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                    bytes = Encoding.ASCII.GetBytes(space);
 
                     // A single Read may return fewer bytes than ReceiveBufferSize. Callers only
                     // look at bytes[0].
@@ -861,15 +863,15 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                bytes = Encoding.ASCII.GetBytes(space);
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes = ethtx36;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                bytes = Encoding.ASCII.GetBytes(space);
 
                 serverStream.Read(bytes, 0, tcpClient[nbag].ReceiveBufferSize);
 
@@ -886,15 +888,15 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                bytes = Encoding.ASCII.GetBytes(space);
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes =ethtx128;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                bytes = Encoding.ASCII.GetBytes(space);
 
                 serverStream.Read(bytes, 0, tcpClient[nbag].ReceiveBufferSize);
 
@@ -911,17 +913,17 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                // Mode 4 reads into bytes1 instead of bytes, so the reply that bytes holds stays
+                // as it was for callers that check it.
+                bytes1 = Encoding.ASCII.GetBytes(space);
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes = ethtx9;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                // Mode 4 reads into bytes1 instead of bytes, so the reply that bytes holds stays
-                // as it was for callers that check it.
-                bytes1 = Encoding.ASCII.GetBytes(space);
 
                 serverStream.Read(bytes1, 0, tcpClient[nbag].ReceiveBufferSize);
 
@@ -939,17 +941,17 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                // Mode 5 sends without waiting for a reply and sets bytes to null. A caller that
+                // then reads bytes[0] would throw.
+                bytes = null;
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes = ethtx9;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                // Mode 5 sends without waiting for a reply and sets bytes to null. A caller that
-                // then reads bytes[0] would throw.
-                bytes = null;
             }
 	        catch (Exception e)
 	        {
@@ -964,15 +966,15 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                bytes = Encoding.ASCII.GetBytes(space);
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes = ethtx10;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                bytes = Encoding.ASCII.GetBytes(space);
 
                 serverStream.Read(bytes, 0, tcpClient[nbag].ReceiveBufferSize);
 
@@ -990,15 +992,15 @@ namespace EVVOLIN
             {
             try
             {
+                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
+                bytes = Encoding.ASCII.GetBytes(space);
+
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
                 sendBytes = null;
                 sendBytes = ethtx511;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
-
-                space = new string(' ', tcpClient[nbag].ReceiveBufferSize);
-                bytes = Encoding.ASCII.GetBytes(space);
 
                 serverStream.Read(bytes, 0, tcpClient[nbag].ReceiveBufferSize);
 

@@ -859,8 +859,8 @@ namespace EVVOLIN
         }
 
         /// <summary>
-        /// Sends command 10, subcommand 1 with the comboBox18 index as the value. The guard below
-        /// blocks a second send while one is in progress.
+        /// Sends command 10, subcommand 1 with the code of the comboBox18 item as the value. The guard
+        /// below blocks a second send while one is in progress.
         /// </summary>
         private void button2_Click_2(object sender, System.EventArgs e)
         {
@@ -871,9 +871,9 @@ namespace EVVOLIN
                 tusaktif = 1;
                 ethtx9[0] = 10;
                 ethtx9[1] = 1;
-                // Sends the list index, not the byte that was read. The read maps byte 10 to index
-                // 9, so writing back does not reverse that mapping for codes 9 and above.
-                ethtx9[2] = Convert.ToByte(comboBox18.SelectedIndex);
+                // Sends the code that the read maps to this index: index 9 is code 10, 10 is 11
+                // and the last item (other) is 9; the lower indexes are their own codes.
+                ethtx9[2] = Convert.ToByte(comboBox18.SelectedIndex == 9 ? 10 : comboBox18.SelectedIndex == 10 ? 11 : comboBox18.SelectedIndex == 11 ? 9 : comboBox18.SelectedIndex);
                 ethtx9[3] = 0;
                 ethtx9[4] = 0;
                 ethtx9[5] = 0;

@@ -1038,6 +1038,7 @@ this.checkBox4.Click += new System.EventHandler(this.checkBox4_Click);
 this.checkBox5.Location = new System.Drawing.Point(520, 194);
 this.checkBox5.Name = "checkBox5";
 this.checkBox5.Size = new System.Drawing.Size(170, 23);
+this.checkBox5.Enabled = false;
 this.checkBox5.Text = "Saat dışı kayıtsız oku";
 this.checkBox5.UseVisualStyleBackColor = true;
 this.checkBox5.Click += new System.EventHandler(this.checkBox2_Click_1);
@@ -1271,6 +1272,7 @@ this.textBox5.Size = new System.Drawing.Size(40, 23);
 this.textBox96.Location = new System.Drawing.Point(697, 287);
 this.textBox96.Name = "textBox96";
 this.textBox96.Size = new System.Drawing.Size(60, 23);
+this.textBox96.Enabled = false;
             // 
             // button11
             // 

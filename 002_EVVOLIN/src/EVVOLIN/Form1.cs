@@ -366,6 +366,7 @@ namespace EVVOLIN
             {
                 colorDialog1.ShowDialog();
                 int colorCode = colorDialog1.Color.ToArgb();
+                tabPage2.BackColor = Color.FromArgb(colorCode);
             }
         }
 
