@@ -15,7 +15,7 @@ CREATE TABLE kart_hareket (
   ad NVARCHAR(50), soyad NVARCHAR(50), sicil NVARCHAR(20), bolum NVARCHAR(50), kart_grup BIGINT,
   reader_tanim NVARCHAR(50), term_tanim NVARCHAR(50), saat_ucret FLOAT
 );
-CREATE TABLE kart_grubu (kart_grup BIGINT PRIMARY KEY, tanim NVARCHAR(50));
+CREATE TABLE kart_grubu (kart_grup INTEGER PRIMARY KEY, tanim NVARCHAR(50));
 CREATE TABLE ipler (id_no INT PRIMARY KEY, tanim NVARCHAR(50), fonk NVARCHAR(10), ip NVARCHAR(50), port INT);
 CREATE TABLE kapi (kapi INT PRIMARY KEY, tanim NVARCHAR(50), giris_id INT, giris_rd INT, cikis_id INT, cikis_rd INT);
 CREATE TABLE silinen_kartlar (kartno BIGINT, tarih DATETIME);

@@ -288,16 +288,16 @@ namespace EVVOLIN {
                                 // width, so every column lines up. Longer values are cut off. For
                                 // example, name plus surname "AB CD" (5 characters) plus 18
                                 // spaces, cut to 18, gives "AB CD" followed by 13 spaces. A card
-                                // number longer than 10 digits, including any 11- to 13-digit
-                                // pattern, keeps only its first 10 characters. Department (column
+                                // number is padded to 10 and never cut, so an 11- to 13-digit
+                                // pattern is printed whole. Department (column
                                 // 5) is printed before registry number (column 4), and the
                                 // terminal label is cut to 12.
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
                                 // The delimited line uses wider name and department fields (20)
                                 // and a 15-character terminal label, and it keeps seconds in the
                                 // date. Every field, including the last, ends with ';'. A ';'
                                 // inside a value is not escaped and shifts the columns after it.
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 // The count rises once per listed row, so it equals the number of
                                 // lines added by this call.
                                 toplam = toplam + 1;
@@ -353,8 +353,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }
@@ -407,8 +407,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }
@@ -461,8 +461,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }
@@ -515,8 +515,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }
@@ -569,8 +569,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }
@@ -623,8 +623,8 @@ namespace EVVOLIN {
                                 DateTime i_tarih = Convert.ToDateTime(okuyucu[1]);
                                 string i_tarih1 = Convert.ToString(i_tarih).Substring(0, 19);
                                 string i_tarih2 = Convert.ToString(i_tarih).Substring(0, 16);
-                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
-                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + (i_kartno.ToString(kapi_no_format) + "          ").Substring(0, 10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
+                                listBox6.Items.Add(i_tarih2 + " " + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                  ").Substring(0, 18) + " " + i_kartno.ToString(kapi_no_format).PadRight(10) + " " + (okuyucu[5].ToString() + "               ").Substring(0, 15) + " " + (okuyucu[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 12));
+                                listBox8.Items.Add(i_tarih1 + ";" + (Convert.ToString(okuyucu[2] + " " + okuyucu[3]) + "                    ").Substring(0, 20) + ";" + i_kartno.ToString(kapi_no_format).PadRight(10) + ";" + (okuyucu[5].ToString() + "                    ").Substring(0, 20) + ";" + (okuyucu[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(okuyucu[9]) + "               ").Substring(0, 15) + ";");
                                 toplam = toplam + 1;
                             }
                         }

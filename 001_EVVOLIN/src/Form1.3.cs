@@ -356,8 +356,8 @@ namespace EVVOLIN
 			listBox6.Items.Clear();
 			listBox8.Items.Clear();
 			
-			DateTime tarih1=dateTimePicker5.Value;	
-			DateTime tarih2=dateTimePicker6.Value;	
+			DateTime tarih1=dateTimePicker6.Value;	
+			DateTime tarih2=dateTimePicker7.Value;	
 			// ToString("00") pads day and month to two digits, for example day 5 becomes "05". The
 			// year keeps all of its digits, because "00" only sets a minimum width.
 			label133.Text=" KONTROL RAPORU("+tarih1.Day.ToString("00")+"/"+tarih1.Month.ToString("00")+"/"+tarih1.Year.ToString("00")+" - "+tarih2.Day.ToString("00")+"/"+tarih2.Month.ToString("00")+"/"+tarih2.Year.ToString("00")+")";

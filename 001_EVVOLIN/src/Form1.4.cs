@@ -846,11 +846,9 @@ namespace EVVOLIN
                 else if (comboBox1.Text == "K.GRUP")
                 {
 
-                    // Ordered by kart_grup and then tarih. All cards of one group arrive mixed by
-                    // time, so the card number usually changes between rows. Each change drops the
-                    // open entry, so a stay is listed only when a card's entry and exit follow
-                    // each other with no other card's movement in between.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kart_grup,tarih", con))
+                    // Ordered by kart_grup, then kartno and tarih, so each card's readings stay
+                    // together and its entries and exits pair up as in the other orders.
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kart_grup,kartno,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);

@@ -56,8 +56,7 @@ namespace EVVOLIN
                 // The number of digits chosen in textBox152 becomes a zero-padding format for card
                 // numbers. Example: "6" gives "000000", so card 1234 is shown as 001234. Text
                 // outside 1 to 13 keeps the default of five digits. A card number with more digits
-                // than the format is printed in full, then cut to 10 characters by the column
-                // padding.
+                // than the format is printed in full; the column padding does not cut it.
                 switch (textBox152.Text)
                 {
                     case "1":
@@ -439,10 +438,10 @@ namespace EVVOLIN
                         {
                             // Each field is padded with spaces and then cut to a fixed width, so
                             // display columns line up: name 18, card 10, department 15, registry
-                            // 10, terminal 12. Longer values are cut off. Column 4 is sicil and
+                            // 10, terminal 12. Longer values are cut off, except the card number. Column 4 is sicil and
                             // column 5 is bolum, so the department is printed before the registry
                             // number.
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku[2] + " " + oku[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku[2] + " " + oku[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                                  + String.Concat(oku[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku[4].ToString() + "          ").Substring(0, 10)
                                  + "  " + String.Concat(Convert.ToString(oku[9]) + "               ").Substring(0, 12));
 
@@ -450,7 +449,7 @@ namespace EVVOLIN
                             // fixed widths: name 20, card 10, department 20, registry 10, terminal
                             // 15. Each field is closed with ';'. Padding stays inside the fields,
                             // so readers of this list must trim the values.
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku[2] + " " + oku[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku[2] + " " + oku[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku[4].ToString() + "          ").Substring(0, 10) + ";" + String.Concat(Convert.ToString(oku[9]) + "               ").Substring(0, 15) + ";");
                             // Only events that pass the time-of-day window are counted. Rows the
                             // query returns outside the window are neither listed nor counted.
@@ -529,12 +528,12 @@ namespace EVVOLIN
 
                         if (th1 <= saat22 && th2 >= saat22)
                         {
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku2[2] + " " + oku2[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku2[2] + " " + oku2[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                       + String.Concat(oku2[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku2[4].ToString() + "          ").Substring(0, 10)
                       + "  " + String.Concat(Convert.ToString(oku2[9]) + "               ").Substring(0, 12));
 
 
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku2[2] + " " + oku2[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku2[2] + " " + oku2[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku2[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku2[4].ToString() + "          ").Substring(0, 10) + ";"
                                 + String.Concat(Convert.ToString(oku2[9]) + "               ").Substring(0, 15) + ";");
                             sayac1++;
@@ -610,12 +609,12 @@ namespace EVVOLIN
 
                         if (th1 <= saat22 && th2 >= saat22)
                         {
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku3[2] + " " + oku3[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku3[2] + " " + oku3[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                                         + String.Concat(oku3[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku3[4].ToString() + "          ").Substring(0, 10)
                                    + "  " + String.Concat(Convert.ToString(oku3[9]) + "               ").Substring(0, 12));
 
 
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku3[2] + " " + oku3[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku3[2] + " " + oku3[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku3[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku3[4].ToString() + "          ").Substring(0, 10) + ";"
                                 + String.Concat(Convert.ToString(oku3[9]) + "               ").Substring(0, 15) + ";");
                             sayac1++;
@@ -688,12 +687,12 @@ namespace EVVOLIN
 
                         if (th1 <= saat22 && th2 >= saat22)
                         {
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku4[2] + " " + oku4[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku4[2] + " " + oku4[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                                     + String.Concat(oku4[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku4[4].ToString() + "          ").Substring(0, 10)
                                    + "  " + String.Concat(Convert.ToString(oku4[9]) + "               ").Substring(0, 12));
 
 
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku4[2] + " " + oku4[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku4[2] + " " + oku4[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku4[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku4[4].ToString() + "          ").Substring(0, 10) + ";"
                                      + String.Concat(Convert.ToString(oku4[9]) + "               ").Substring(0, 15) + ";");
                             sayac1++;
@@ -768,12 +767,12 @@ namespace EVVOLIN
 
                         if (th1 <= saat22 && th2 >= saat22)
                         {
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku5[2] + " " + oku5[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku5[2] + " " + oku5[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                                     + String.Concat(oku5[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku5[4].ToString() + "          ").Substring(0, 10)
                                  + "  " + String.Concat(Convert.ToString(oku5[9]) + "               ").Substring(0, 12));
 
 
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku5[2] + " " + oku5[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku5[2] + " " + oku5[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku5[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku5[4].ToString() + "          ").Substring(0, 10) + ";"
                                  + String.Concat(Convert.ToString(oku5[9]) + "               ").Substring(0, 15) + ";");
                             sayac1++;
@@ -847,12 +846,12 @@ namespace EVVOLIN
 
                         if (th1 <= saat22 && th2 >= saat22)
                         {
-                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku6[2] + " " + oku6[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                            listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku6[2] + " " + oku6[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                                   + String.Concat(oku6[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku6[4].ToString() + "          ").Substring(0, 10)
                                   + "  " + String.Concat(Convert.ToString(oku6[9]) + "               ").Substring(0, 12));
 
 
-                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku6[2] + " " + oku6[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                            listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku6[2] + " " + oku6[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                                 + String.Concat(oku6[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku6[4].ToString() + "          ").Substring(0, 10) + ";"
                                   + String.Concat(Convert.ToString(oku6[9]) + "               ").Substring(0, 15) + ";");
                             sayac1++;
@@ -927,12 +926,12 @@ namespace EVVOLIN
 
                     if (th1 <= saat22 && th2 >= saat22)
                     {
-                        listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku7[2] + " " + oku7[3]) + "                  ").Substring(0, 18) + " " + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + " "
+                        listBox6.Items.Add(tarih5 + " " + String.Concat(Convert.ToString(oku7[2] + " " + oku7[3]) + "                  ").Substring(0, 18) + " " + kartno9.ToString(format1).PadRight(10) + " "
                              + String.Concat(oku7[5].ToString() + "               ").Substring(0, 15) + " " + String.Concat(oku7[4].ToString() + "          ").Substring(0, 10)
                                    + "  " + String.Concat(Convert.ToString(oku7[9]) + "               ").Substring(0, 12));
 
 
-                        listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku7[2] + " " + oku7[3]) + "                    ").Substring(0, 20) + ";" + String.Concat(kartno9.ToString(format1) + "          ").Substring(0, 10) + ";"
+                        listBox8.Items.Add(tarihg5 + ";" + String.Concat(Convert.ToString(oku7[2] + " " + oku7[3]) + "                    ").Substring(0, 20) + ";" + kartno9.ToString(format1).PadRight(10) + ";"
                             + String.Concat(oku7[5].ToString() + "                    ").Substring(0, 20) + ";" + String.Concat(oku7[4].ToString() + "          ").Substring(0, 10) + ";"
                                  + String.Concat(Convert.ToString(oku7[9]) + "               ").Substring(0, 15) + ";");
                         sayac1++;

@@ -358,7 +358,7 @@ namespace EVVOLIN
 
 
 
-                        case "NO":
+                        case "SİCİL":
 
 
                             kart_sirala2(3);
@@ -373,8 +373,8 @@ namespace EVVOLIN
                 }
 
 
-                // Restoring the index assumes the rebuilt list still has at least k+1 items.
-                if (k != -1) listBox4.SelectedIndex = k;
+                // The index is restored only when the rebuilt list still holds it.
+                if (k != -1 && k < listBox4.Items.Count) listBox4.SelectedIndex = k;
 
                 con.Close();
 

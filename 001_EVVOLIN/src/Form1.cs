@@ -611,10 +611,10 @@ namespace EVVOLIN
             listBox8.Items.Clear();
 
 
-            DateTime dt = dateTimePicker5.Value;
-            DateTime dt2 = dateTimePicker6.Value;
-            // The title uses dateTimePicker5 and dateTimePicker6 as the range. Year.ToString("00")
-            // still prints all four digits, e.g. 2024.
+            DateTime dt = dateTimePicker6.Value;
+            DateTime dt2 = dateTimePicker7.Value;
+            // The title uses dateTimePicker6 and dateTimePicker7, the report range.
+            // Year.ToString("00") still prints all four digits, e.g. 2024.
             label133.Text = " HAREKET RAPORU(" + dt.Day.ToString("00") + "/" + dt.Month.ToString("00") + "/" + dt.Year.ToString("00") + " - " + dt2.Day.ToString("00") + "/" + dt2.Month.ToString("00") + "/" + dt2.Year.ToString("00") + ")";
             label8.Text = "         TARİH                              AD-SOYAD                                       KART                    READER      ";
             hareket_oku();

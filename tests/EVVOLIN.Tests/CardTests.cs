@@ -94,6 +94,7 @@ INSERT INTO kartlar(kartno, ad, soyad, sicil, kart_grup) VALUES (150, 'BERK', 'A
             using (var app = new App(Seed))
             {
                 app.Text("textBox201").Text = "admin";
+                app.Get<ComboBox>("comboBox32").Text = "SİCİL";
                 Fill(app, "300", "CAN", 1);
                 app.Click("button49_Click");
                 Assert.Equal("Kart kaydedildi ... ", app.Status);
@@ -122,6 +123,16 @@ INSERT INTO kartlar(kartno, ad, soyad, sicil, kart_grup) VALUES (150, 'BERK', 'A
                 app.Click("button49_Click");
                 Assert.Equal("KART GRUBU SEÇİNİZ...", app.Boxes.Last());
                 Assert.Empty(app.Query("SELECT * FROM kartlar WHERE kartno IN (0, 301)"));
+
+                app.Text("textBox103").Text = "";
+                app.Get<ComboBox>("comboBox32").Text = "AD";
+                app.Text("textBox104").Text = "AYSE";
+                app.KeyUp("textBox104_KeyUp", Keys.Enter);
+                app.Click("listBox4_Click");
+                app.Text("textBox104").Text = "NUR";
+                app.Click("button49_Click");
+                Assert.Equal("NUR", app.Query("SELECT ad FROM kartlar WHERE kartno = 200").Single()[0]);
+                Assert.Empty(Items(app));
 
                 app.StopTerminal();
                 app.Text("textBox201").Text = "admin";
@@ -248,6 +259,9 @@ INSERT INTO kart_hareket(kartno, bolum) VALUES (100000, 'X');", terminal: false)
                 Part<TextBox>(gruplar, "textBox1").Text = "5";
                 Part<TextBox>(gruplar, "textBox2").Text = "TASERON";
                 Part<Button>(gruplar, "button1").PerformClick();
+                Part<TextBox>(gruplar, "textBox1").Text = "X";
+                Part<Button>(gruplar, "button1").PerformClick();
+                Assert.StartsWith("HATA ", Part<ToolStripStatusLabel>(gruplar, "toolStripStatusLabel1").Text);
                 Part<TextBox>(gruplar, "textBox1").Text = "1";
                 Part<Button>(gruplar, "button3").PerformClick();
                 gruplar.Close();

@@ -28,7 +28,6 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
         static App Reports(string order = "KARTNO")
         {
             var app = new App(Seed, "C:\\T\\\nC:\\Y\\\n5\n0\n\n", terminal: false);
-            app.Get<DateTimePicker>("dateTimePicker5").Value = new DateTime(2026, 6, 1);
             app.Get<DateTimePicker>("dateTimePicker6").Value = new DateTime(2026, 6, 1);
             app.Get<DateTimePicker>("dateTimePicker7").Value = new DateTime(2026, 6, 2);
             app.Get<ComboBox>("comboBox1").Text = order;
@@ -87,10 +86,14 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
             using (var app = Reports())
             {
                 app.Click("button73_Click");
-                Assert.Equal(" HAREKET RAPORU(01/06/2026 - 01/06/2026)", app.Get<Label>("label133").Text);
+                Assert.Equal(" HAREKET RAPORU(01/06/2026 - 02/06/2026)", app.Get<Label>("label133").Text);
                 Assert.Equal(new[] { "08:00 ALI VELI", "17:30 ALI VELI", "09:00 AYSE KARA", "12:00 AYSE KARA" }, Moves(app));
                 Assert.Contains("00100", Lines(app, "listBox6")[0]);
                 Assert.Equal("Toplam Geçiş sayısı= 4", Lines(app, "listBox6")[5]);
+                app.Text("textBox152").Text = "13";
+                app.Click("button73_Click");
+                Assert.Equal("0000000000100", Lines(app, "listBox8")[0].Split(';')[2]);
+                app.Text("textBox152").Text = "5";
                 var orders = new[] {
                     new[] { "TARİH", "08:00 ALI VELI", "09:00 AYSE KARA", "12:00 AYSE KARA", "17:30 ALI VELI" },
                     new[] { "AD", "08:00 ALI VELI", "17:30 ALI VELI", "09:00 AYSE KARA", "12:00 AYSE KARA" },
@@ -139,10 +142,17 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
             using (var app = Reports())
             {
                 app.Click("button4_Click_1");
-                Assert.StartsWith(" KONTROL RAPORU(", app.Get<Label>("label133").Text);
+                Assert.Equal(" KONTROL RAPORU(01/06/2026 - 02/06/2026)", app.Get<Label>("label133").Text);
                 Assert.Equal(new[] { "ALI VELI            ;00100;S1        ;06/01/2026 08:00;06/01/2026 17:30;09:30:00;",
                                      "AYSE KARA           ;00200;S2        ;06/01/2026 09:00;06/01/2026 12:00;03:00:00;" }, Lines(app, "listBox8"));
                 Assert.Equal(2, Lines(app, "listBox6").Length);
+
+                app.Query(@"INSERT INTO kartlar(kartno, ad, soyad, sicil, bolum, kart_grup) VALUES (300, 'CAN', 'ER', 'S3', 'URETIM', 1);
+INSERT INTO kart_hareket VALUES (300, '2026-06-01 08:30:00.000', 1, 0, 'CAN', 'ER', 'S3', 'URETIM', 1, 'OKUYUCU', 'GIRIS KAPISI', 0);
+INSERT INTO kart_hareket VALUES (300, '2026-06-01 17:00:00.000', 2, 0, 'CAN', 'ER', 'S3', 'URETIM', 1, 'OKUYUCU', 'CIKIS KAPISI', 0);");
+                app.Get<ComboBox>("comboBox1").Text = "K.GRUP";
+                app.Click("button4_Click_1");
+                Assert.Equal(new[] { "00100", "00300", "00200" }, Lines(app, "listBox8").Select(l => l.Split(';')[1]));
             }
         }
 
@@ -158,11 +168,13 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
                 app.Click("button76_Click");
                 Assert.StartsWith(" GÜNLÜK RAPOR(", app.Get<Label>("label133").Text);
                 Assert.Equal("ALI VELI            ;00100;URETIM              ;06/01/2026 08:00; 17:30;09:30:00;", Lines(app, "listBox8")[0]);
+                app.Text("textBox152").Text = "13";
                 app.Text("textBox216").Text = "09:00";
                 app.Text("textBox217").Text = "13:00";
                 app.Click("button77_Click");
                 Assert.StartsWith(" SAAT RAPORU(", app.Get<Label>("label133").Text);
                 Assert.Equal(new[] { "09:00 AYSE KARA", "12:00 AYSE KARA" }, Moves(app));
+                Assert.Equal("0000000000200", Lines(app, "listBox8")[0].Split(';')[2]);
             }
         }
 
