@@ -7,17 +7,14 @@ and prints every frame it gets.  A frame is accepted (reply byte 0 = 49) only wh
 last byte is its length (mod 256) and the byte before it is the sum of the earlier bytes
 mod 256.
 
-    python3 stubs/terminal.py [--host 127.0.0.2] [--port 9747] [--group 1] [--password 123456]
+    python3 stubs/terminal.py [--host 127.0.0.2]   (password 123456, group 1)
 """
 import argparse, datetime, socket, sys, threading
 
 p = argparse.ArgumentParser()
 p.add_argument('--host', default='127.0.0.2')
-p.add_argument('--port', type=int, default=9747)
-p.add_argument('--group', default='1')
-p.add_argument('--password', default='123456')
-p.add_argument('--no-password', action='store_true')
 a = p.parse_args()
+PORT = 9747
 
 def log(*x):
     print(*x, flush=True)
@@ -29,10 +26,10 @@ s[2] = 1; s[3] = 1; s[4] = 1               # recording, sound, direction GİRİ�
 s[5], s[6] = 250, 0                        # relay time 25.0
 s[7] = 3; s[13] = 5; s[14] = 5; s[15] = 10 # message, green, red, same-card interval
 s[10] = 1
-s[16:22] = a.password.ljust(6)[:6].encode('latin-1')
+s[16:22] = b'123456'                      # password
 s[22] = 1; s[23], s[24], s[25], s[26] = 44, 1, 144, 1
 s[27] = 1                                  # access TERMİNAL
-s[28] = 0 if a.no_password else 1          # password asked
+s[28] = 1                                  # password asked
 s[29:37] = bytes([1, 2, 3, 4, 5, 6, 7, 8])
 s[37:47] = b'01TERMINAL'
 s[53] = ord('S')
@@ -132,7 +129,7 @@ def serve(conn, peer):
 def tcp():
     srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
     srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-    srv.bind((a.host, a.port))
+    srv.bind((a.host, PORT))
     srv.listen(8)
     while True:
         c, peer = srv.accept()
@@ -147,13 +144,13 @@ def udp():
         if d != b'Discovery: Who is out there?':
             continue
         log('UDP', peer, 'discovery')
-        port = bytes([a.port % 256, a.port // 256]).decode('latin-1')
-        lines = ['PARITE', port, a.host, 'GRP%s %s' % (a.group, a.host), 'STATIK' if s[53] == ord('S') else 'OTOMATIK']
+        port = bytes([PORT % 256, PORT // 256]).decode('latin-1')
+        lines = ['PARITE', port, a.host, 'GRP1 ' + a.host, 'STATIK' if s[53] == ord('S') else 'OTOMATIK']
         # Terminals answer on the discovery port, where the program's bound client listens.
         u.sendto('\r\n'.join(lines).encode('latin-1'), (peer[0], 30407))
 
 threading.Thread(target=udp, daemon=True).start()
-log('terminal stand-in on %s (tcp %d, udp 30407)' % (a.host, a.port))
+log('terminal stand-in on %s (tcp %d, udp 30407)' % (a.host, PORT))
 try:
     tcp()
 except KeyboardInterrupt:

@@ -123,8 +123,6 @@ namespace System.Data.SqlServerCe
             }
         }
 
-        public void Close() { inner.Close(); }
-
         public void Dispose() { inner.Dispose(); }
     }
 }

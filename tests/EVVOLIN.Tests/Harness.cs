@@ -59,10 +59,10 @@ namespace EVVOLIN.Tests
             Pump(300);
         }
 
-        public void StartTerminal(string extra = "")
+        public void StartTerminal()
         {
             terminal = new Process();
-            terminal.StartInfo = new ProcessStartInfo("python3", Path.Combine(Root, "stubs", "terminal.py") + " --host 127.0.0.2 " + extra)
+            terminal.StartInfo = new ProcessStartInfo("python3", Path.Combine(Root, "stubs", "terminal.py") + " --host 127.0.0.2")
             { UseShellExecute = false, RedirectStandardOutput = true };
             var ready = new ManualResetEventSlim();
             terminal.OutputDataReceived += (s, e) => { lock (terminalLog) terminalLog.AppendLine(e.Data); ready.Set(); };
