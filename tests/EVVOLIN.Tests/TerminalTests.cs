@@ -70,7 +70,7 @@ namespace EVVOLIN.Tests
                 Assert.Equal("Terminal ID:  01TERMINAL", app.Get<Label>("label80").Text);
                 Assert.True(app.Get<CheckBox>("checkBox32").Checked);
                 Assert.False(app.Get<Button>("button1").Visible);
-                Assert.False(app.Text("textBox96").Enabled || app.Get<CheckBox>("checkBox5").Enabled);
+                Assert.False(app.Text("textBox96").Enabled);
                 Assert.Contains("frame len=9 cmd=2 ok", app.TerminalLog);
             }
         }
@@ -206,6 +206,7 @@ namespace EVVOLIN.Tests
                     app.Click(boxes[i] + "_Click");
                     Assert.Equal(said[i] + " fonksiyonu değiştirildi ...", app.Status);
                 }
+                Assert.True(app.Get<CheckBox>("checkBox5").Enabled);
                 app.Get<CheckBox>("checkBox5").Checked = true;
                 app.Click("checkBox2_Click_1");
                 Assert.Contains("cmd=18 ok -> [18, 1,", app.TerminalLog);

@@ -1038,7 +1038,6 @@ this.checkBox4.Click += new System.EventHandler(this.checkBox4_Click);
 this.checkBox5.Location = new System.Drawing.Point(520, 194);
 this.checkBox5.Name = "checkBox5";
 this.checkBox5.Size = new System.Drawing.Size(170, 23);
-this.checkBox5.Enabled = false;
 this.checkBox5.Text = "Saat dışı kayıtsız oku";
 this.checkBox5.UseVisualStyleBackColor = true;
 this.checkBox5.Click += new System.EventHandler(this.checkBox2_Click_1);
