@@ -518,7 +518,6 @@ namespace EVVOLIN
                     // kart_oku runs before the group grid is read, so the ticked row
                     // reflects the card just loaded.
                     kart_oku();
-                    kart_oku();
                     for (j = 0; j < dataGridView5.RowCount; j++)
                     {
                         if ((dataGridView5[0, j].Value != null) && (Convert.ToBoolean(dataGridView5[0, j].Value)))
