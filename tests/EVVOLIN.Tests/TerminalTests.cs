@@ -143,10 +143,15 @@ namespace EVVOLIN.Tests
                 app.Get<ComboBox>("comboBox35").SelectedIndex = 1;
                 app.Click("button1_Click");
                 Assert.Equal("OTOMATİK IP olarak değiştirildi ...", app.Status);
+                app.Text("textBox3").Text = "x";
+                app.Click("button9_Click");
+                Assert.Equal("Numerik giriş yapilmalı. ", app.Boxes.Last());
                 app.Text("textBox3").Text = "2";
                 app.Click("button9_Click");
                 Assert.Equal("Kart okuma modu değiştirildi ...", app.Status);
-                app.Text("textBox21").Text = "";
+                app.Text("textBox21").Text = "256";
+                Assert.Equal("Sayı 255 ten büyük olamaz. ", app.Boxes.Last());
+                Assert.Equal("", app.Text("textBox21").Text);
                 app.Click("button13_Click");
                 Assert.Equal("IP noda  0 ve boşluk kullanılamaz . ", app.Boxes.Last());
                 app.Text("textBox21").Text = "9";
@@ -164,9 +169,15 @@ namespace EVVOLIN.Tests
                 app.Text("textBox1").Text = "654321";
                 app.Click("button7_Click");
                 Assert.Equal("Şifre değiştirildi ...", app.Status);
+                app.Text("textBox96").Text = "";
+                app.Click("button11_Click");
+                Assert.Equal("Numerik giriş yapilmalı. ", app.Boxes.Last());
                 app.Text("textBox96").Text = "1000";
                 app.Click("button11_Click");
                 Assert.Equal("Para yüklemesi yapıldı ...", app.Status);
+                app.Text("textBox96").Text = "40000";
+                app.Click("button11_Click");
+                Assert.Contains("cmd=15 ok -> [15, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 156]", app.TerminalLog);
                 app.Get<ComboBox>("comboBox18").SelectedIndex = 9;
                 app.Click("button2_Click_2");
                 Assert.Equal("10 olarak değiştirildi ...", app.Status);
@@ -178,12 +189,14 @@ namespace EVVOLIN.Tests
                 Assert.Equal("Olumlu mesaj değiştirildi ...", app.Status);
                 Assert.Contains("frame len=511 cmd=15 ok", app.TerminalLog);
 
+                var first = app.Get<System.Net.Sockets.TcpClient[]>("tcpClient")[21];
                 Reconnect(app);
+                Assert.False(first.Connected);
                 Assert.Equal("02KAPI", app.Text("textBox11").Text.Trim());
                 Assert.Equal("OTOMATİK IP", app.Get<ComboBox>("comboBox35").Text);
                 Assert.Equal("2", app.Text("textBox3").Text);
                 Assert.Equal(new[] { "127", "0", "0", "9" }, new[] { "textBox64", "textBox63", "textBox62", "textBox61" }.Select(n => app.Text(n).Text));
-                Assert.Equal("1000", app.Text("textBox97").Text);
+                Assert.Equal("41000", app.Text("textBox97").Text);
                 Assert.Equal("10", app.Get<ComboBox>("comboBox18").Text);
                 Assert.Equal(4, app.Get<ComboBox>("comboBox19").SelectedIndex);
                 app.Enter("textBox1", "123456", "textBox1_KeyPress");
@@ -245,6 +258,7 @@ namespace EVVOLIN.Tests
                 string[] said = { "Aynı kartı okuma aralığı", "Mesaj süresi", "Yeşil ışık süresi", "Kırmızı ışık süresi" };
                 for (int i = 0; i < 4; i++)
                 {
+                    app.Enter(boxes[i], "", boxes[i] + "_KeyPress");
                     app.Enter(boxes[i], "300", boxes[i] + "_KeyPress");
                     Assert.Equal("Max değer 255 olabilir. ", app.Boxes.Last());
                     Assert.Equal("", app.Text(boxes[i]).Text);
@@ -255,12 +269,16 @@ namespace EVVOLIN.Tests
                 app.Call("textBox12_KeyPress", app.Form, key);
                 Assert.True(key.Handled);
                 Assert.Equal("Numerik giriş yapilmalı. ", app.Boxes.Last());
-                app.Enter("textBox16", "9600", "textBox16_KeyPress");
-                Assert.Equal("Max değer 9500 olabilir. ", app.Boxes.Last());
+                app.Enter("textBox16", "", "textBox16_KeyPress");
+                app.Enter("textBox16", "7000", "textBox16_KeyPress");
+                Assert.Equal("Max değer 6553 olabilir. ", app.Boxes.Last());
                 app.Enter("textBox16", "100", "textBox16_KeyPress");
                 Assert.Equal("Röle süresi değiştirildi ...", app.Status);
                 Assert.Contains("cmd=22 ok -> [22, 232, 3,", app.TerminalLog);
-                app.Enter("textBox7", "12.50", "textBox7_KeyPress_1");
+                app.Enter("textBox7", "", "textBox7_KeyPress_1");
+                app.Enter("textBox7", "12", "textBox7_KeyPress_1");
+                Assert.Contains("cmd=13 ok -> [13, 1, 12, 0,", app.TerminalLog);
+                app.Enter("textBox7", "12.5", "textBox7_KeyPress_1");
                 Assert.Equal("Grup tutar TL  değiştirildi ...", app.Status);
                 Assert.Contains("cmd=13 ok -> [13, 1, 12, 50,", app.TerminalLog);
 

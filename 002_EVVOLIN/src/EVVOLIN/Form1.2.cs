@@ -36,6 +36,7 @@ namespace EVVOLIN
                         // 9. Command 31 sets the red-light time from a single byte. For example,
                         // 100 gives the frame 31,100,0,0,0,0,0,131,9.
                         ethtx9[0] = 31;
+                        if (textBox15.Text == "") { tusaktif = 0; return; }
                         decimal sayi3 = Convert.ToDecimal(textBox15.Text);
                         // Only the upper bound is checked here. The key filter blocks anything
                         // that is not a digit or backspace, so negative values cannot be typed,
@@ -103,10 +104,12 @@ namespace EVVOLIN
                         // Command 22 sets the relay time as a 16-bit little-endian value in bytes
                         // 1 and 2.
                         ethtx9[0] = 22;
+                        if (textBox16.Text == "") { tusaktif = 0; return; }
                         double sayi31 = Convert.ToDouble(textBox16.Text);
-                        if (sayi31 > 9500)
+                        // The time goes out in tenths in 16 bits, so 6553 is the largest whole value.
+                        if (sayi31 > 6553)
                         {
-                            MessageBox.Show("Max değer 9500 olabilir. ", "Giriş hatası", MessageBoxButtons.OK);
+                            MessageBox.Show("Max değer 6553 olabilir. ", "Giriş hatası", MessageBoxButtons.OK);
                             textBox16.Text = "";
                         }
                         else
@@ -200,10 +203,10 @@ namespace EVVOLIN
             // conversion.
             if (textBox18.Text == "") return;
             int sayi89 = Convert.ToInt16(textBox18.Text);
-            // Values from 1 to 256 are accepted. 0 is rejected only for the first octet.
-            if (sayi89 > 256)
+            // Values from 1 to 255 are accepted. 0 is rejected only for the first octet.
+            if (sayi89 > 255)
             {
-                MessageBox.Show("Sayı 256 dan büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
+                MessageBox.Show("Sayı 255 ten büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox18.Text = "";
                 return;
             }
@@ -219,9 +222,9 @@ namespace EVVOLIN
         {
             if (textBox19.Text == "") return;
             int sayi891 = Convert.ToInt16(textBox19.Text);
-            if (sayi891 > 256)
+            if (sayi891 > 255)
             {
-                MessageBox.Show("Sayı 256 dan büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
+                MessageBox.Show("Sayı 255 ten büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox19.Text = "";
             }
         }
@@ -230,9 +233,9 @@ namespace EVVOLIN
         {
             if (textBox20.Text == "") return;
             int sayi892 = Convert.ToInt16(textBox20.Text);
-            if (sayi892 > 256)
+            if (sayi892 > 255)
             {
-                MessageBox.Show("Sayı 256 dan büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
+                MessageBox.Show("Sayı 255 ten büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox20.Text = "";
             }
         }
@@ -241,9 +244,9 @@ namespace EVVOLIN
         {
             if (textBox21.Text == "") return;
             int sayi893 = Convert.ToInt16(textBox21.Text);
-            if (sayi893 > 256)
+            if (sayi893 > 255)
             {
-                MessageBox.Show("Sayı 256 dan büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
+                MessageBox.Show("Sayı 255 ten büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox21.Text = "";
             }
         }
@@ -353,8 +356,7 @@ namespace EVVOLIN
                     ethtx9[0] = 4;
                     ethtx9[1] = 1;
                     string ip1 = textBox18.Text;
-                    // Convert.ToByte throws on values above 255. The TextChanged handlers let 256
-                    // through.
+                    // Convert.ToByte takes 0 to 255, the range the TextChanged handlers allow.
                     ethtx9[2] = Convert.ToByte(ip1);
                     ip1 = textBox19.Text;
                     ethtx9[3] = Convert.ToByte(ip1);

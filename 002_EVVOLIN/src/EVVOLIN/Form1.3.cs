@@ -29,8 +29,8 @@ namespace EVVOLIN
 
           if (InitPhase != 0)
             {  InitPhase++;
-               // The connection slot index restarts at 20 on every entry, so the slot closed below
-               // is always 20 and the new client goes into slot 21.
+               // The connection slot index restarts at 20 on every entry, so the new client always
+               // goes into slot 21.
                nbag = 20;
             if( textBox11.Visible == true)
             {
@@ -66,15 +66,15 @@ namespace EVVOLIN
                     port = Convert.ToInt16(dataGridView1[1,i ].Value);
                     tps = Convert.ToString(myobject);
 
-                 // The slot is closed before the index moves on, and the exception is ignored when
-                 // the slot is still null.
-                 try { tcpClient[nbag].Close();}
-                 catch { };
                  nbag++;
                  // The index wraps after 90, so slots 0 to 91 can be used and the array must hold
                  // at least 92 entries.
                  if (nbag > 90)
                  { nbag = 0; }
+                 // The client of an earlier visit is closed before the slot is reused, and the
+                 // exception is ignored when the slot is still null.
+                 try { tcpClient[nbag].Close();}
+                 catch { };
 
 
 

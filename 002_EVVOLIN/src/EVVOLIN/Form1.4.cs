@@ -309,6 +309,7 @@ namespace EVVOLIN
                 { //backspace
                     if (e.KeyChar == '\r')
                     {
+                        if (textBox7.Text == "") { tusaktif = 0; return; }
                         ethtx9[0] = 13;
                         // zer = 10 means no separator was found. If the text has more than one
                         // separator, the last one wins.
@@ -322,11 +323,12 @@ namespace EVVOLIN
                         }
                         if (zer != 10)
                         {
-                            // The whole part goes to ina and the fraction part goes to inb, taken
-                            // as two separate integers. For example, "12.50" sends 12 and 50.
+                            // The whole part goes to ina and the fraction part, as kuruş, goes to
+                            // inb. For example, "12.50" and "12.5" send 12 and 50.
                             ina = textBox7.Text.Substring(0, zer);
-                            inb = textBox7.Text.Substring(zer + 1, Convert.ToUInt16(textBox7.Text.Length) - zer - 1);
+                            inb = textBox7.Text.Substring(zer + 1, Convert.ToUInt16(textBox7.Text.Length) - zer - 1).PadRight(2, '0');
                         }
+                        else { ina = textBox7.Text; inb = "0"; }
 
                         ethtx9[1] = 1;
                         // Each part must be 0 to 255. Convert.ToByte throws OverflowException for
@@ -376,10 +378,12 @@ namespace EVVOLIN
             byte toppa = 0;
             ethtx511[0] = 15;
             ethtx511[1] = 1;
-            // The text must parse as Int16. For example, 1000 gives 3 in byte 11 and 232 in byte
-            // 12.
-            ethtx511[11] = Convert.ToByte(((Convert.ToInt16(textBox96.Text)) / 256));
-            ethtx511[12] = Convert.ToByte((Convert.ToInt16(textBox96.Text)) % 256);
+            // The text must parse as UInt16, else nothing is sent. For example, 1000 gives 3 in
+            // byte 11 and 232 in byte 12.
+            ushort yukle;
+            if (!ushort.TryParse(textBox96.Text, out yukle)) { MessageBox.Show("Numerik giriş yapilmalı. ", "Giriş hatası", MessageBoxButtons.OK); return; }
+            ethtx511[11] = Convert.ToByte(yukle / 256);
+            ethtx511[12] = Convert.ToByte(yukle % 256);
             // The sum over bytes 0 to 508 is kept in a byte, so it wraps modulo 256 just like the
             // 9-byte checksum.
             for (sk = 0; sk < 509; sk++)

@@ -664,10 +664,9 @@ namespace EVVOLIN
                 // checksum of bytes 0..6, length 9.
                 ethtx9[0] = 35;
                 string aut = textBox3.Text;
-                // ToByte throws on text that is empty, not a number, or outside 0..255. The throw
-                // leaves tusaktif set to 1, and other handlers stay locked until this one runs
-                // again.
-                ethtx9[1] = System.Convert.ToByte(aut);
+                // Text that is empty, not a number, or outside 0..255 is refused with a warning
+                // and nothing is sent.
+                if (!byte.TryParse(aut, out ethtx9[1])) { MessageBox.Show("Numerik giriş yapilmalı. ", "Giriş hatası", MessageBoxButtons.OK); tusaktif = 0; return; }
                 ethtx9[2] = System.Convert.ToByte(0);
                 ethtx9[3] = System.Convert.ToByte(0);
                 ethtx9[4] = System.Convert.ToByte(0);
@@ -785,8 +784,9 @@ namespace EVVOLIN
                     {
                         ethtx9[0] = 32;
                         decimal bt;
-                        // ToDecimal throws if the box is empty when Enter is pressed. Decimal is
-                        // used so values over 255 can be reported instead of overflowing ToByte.
+                        // Enter on an empty box sends nothing. Decimal is used so values over 255
+                        // can be reported instead of overflowing ToByte.
+                        if (textBox12.Text == "") { tusaktif = 0; return; }
                         bt = System.Convert.ToDecimal(textBox12.Text);
                         if (bt > 255)
                         {
@@ -843,6 +843,7 @@ namespace EVVOLIN
                         // Same frame as textBox12, but with command 29.
                         ethtx9[0] = 29;
                         decimal bt;
+                        if (textBox13.Text == "") { tusaktif = 0; return; }
                         bt = System.Convert.ToDecimal(textBox13.Text);
                         if (bt > 255)
                         {
@@ -899,6 +900,7 @@ namespace EVVOLIN
                         // Same frame as textBox12, but with command 30.
                         ethtx9[0] = 30;
                         decimal bt;
+                        if (textBox14.Text == "") { tusaktif = 0; return; }
                         bt = System.Convert.ToDecimal(textBox14.Text);
                         if (bt > 255)
                         {
