@@ -319,7 +319,7 @@ namespace EVVOLIN
                     // kart_grup at 0 or below are always excluded. Ordering by kartno and then
                     // tarih keeps each card's movements together and in time order, which the
                     // pairing below depends on.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
                     {
                         // Each filter parameter set to 0 or '' switches its condition off through
                         // the "@x=0 or ..." pattern in the query.
@@ -354,8 +354,8 @@ namespace EVVOLIN
                         myCommand2.Parameters.AddWithValue("@id25", id25);
                         myCommand2.Parameters.AddWithValue("@k_bolum", sbolum);
                         myCommand2.Parameters.AddWithValue("@kart_grup", kart_grupl);
-                        // These door values are bound along with the rest, but the query text
-                        // above names none of them.
+                        // The door values keep only the chosen door's entry and exit readers;
+                        // @kapi_say is bound but not named in the query.
                         myCommand2.Parameters.AddWithValue("@k_kapi", kapi_id);
                         myCommand2.Parameters.AddWithValue("@kapi_say", an);
                         myCommand2.Parameters.AddWithValue("@k_girisid", kapi_girisid);
@@ -474,7 +474,7 @@ namespace EVVOLIN
                     // Same query ordered by ad, soyad and then tarih. A card's movements stay
                     // together only while no other card has the same name. If two cards share a
                     // name, their rows mix in time order and each switch resets the waiting entry.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by ad,soyad,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by ad,soyad,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);
@@ -599,7 +599,7 @@ namespace EVVOLIN
                     // Ordered by soyad, ad and then tarih. Grouping by card holds only while
                     // surname and name are unique to a card. Otherwise each switch between
                     // interleaved cards resets the open entry.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by soyad,ad,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by soyad,ad,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);
@@ -724,7 +724,7 @@ namespace EVVOLIN
 
                     // Ordered by sicil and then tarih. A card's rows stay together only while its
                     // sicil is not shared with another card.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by sicil,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by sicil,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);
@@ -848,7 +848,7 @@ namespace EVVOLIN
 
                     // Ordered by kart_grup, then kartno and tarih, so each card's readings stay
                     // together and its entries and exits pair up as in the other orders.
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kart_grup,kartno,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kart_grup,kartno,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);
@@ -970,7 +970,7 @@ namespace EVVOLIN
                 {
                     // Any other combo text, including an empty one, falls back to the sicil and
                     // tarih order, the same as "SİCİL".
-                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by sicil,tarih", con))
+                    using (SqlCeCommand myCommand2 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by sicil,tarih", con))
                     {
                         myCommand2.Parameters.AddWithValue("@kartno", kartno1);
                         myCommand2.Parameters.AddWithValue("@tarih1", t1);

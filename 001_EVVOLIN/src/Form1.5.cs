@@ -213,7 +213,7 @@ namespace EVVOLIN
                 // Each sort ends with kartno,tarih. That keeps a card's readings together and in
                 // time order, which the card-change and day-change checks below depend on.
                 if (comboBox1.Text == "KARTNO")
-                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
+                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
                     {
                         komut1.Parameters.AddWithValue("@kartno", kart_no);
                         // The range is inclusive on both ends and compares full date-times, so the
@@ -294,6 +294,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -311,6 +312,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -365,7 +367,7 @@ namespace EVVOLIN
                         listBox8.Items.Add((id_adi + "                     ").Substring(0, 20) + ";" + (k_kbr.ToString(format)) + ";" + (id_yer + "                    ").Substring(0, 20) + ";" + t2_1.ToString().Substring(0, 16) + ";" + t3_1.ToString().Substring(10, 6) + ";" + t1s.ToString().Substring(0, 8) + ";");
                     }
                 else if (comboBox1.Text == "AD")
-                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by ad,kartno,tarih", con))
+                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by ad,kartno,tarih", con))
                     {
                         komut1.Parameters.AddWithValue("@kartno", kart_no);
                         komut1.Parameters.AddWithValue("@tarih1", t1);
@@ -427,6 +429,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -440,6 +443,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -475,7 +479,7 @@ namespace EVVOLIN
                         listBox8.Items.Add((id_adi + "                     ").Substring(0, 20) + ";" + (k_kbr.ToString(format)) + ";" + (id_yer + "                    ").Substring(0, 20) + ";" + t2_1.ToString().Substring(0, 16) + ";" + t3_1.ToString().Substring(10, 6) + ";" + t1s.ToString().Substring(0, 8) + ";");
                     }
                 else if (comboBox1.Text == "SOYAD")
-                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by soyad,kartno,tarih", con))
+                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by soyad,kartno,tarih", con))
                     {
                         komut1.Parameters.AddWithValue("@kartno", kart_no);
                         komut1.Parameters.AddWithValue("@tarih1", t1);
@@ -537,6 +541,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -550,6 +555,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -585,7 +591,7 @@ namespace EVVOLIN
                         listBox8.Items.Add((id_adi + "                     ").Substring(0, 20) + ";" + (k_kbr.ToString(format)) + ";" + (id_yer + "                    ").Substring(0, 20) + ";" + t2_1.ToString().Substring(0, 16) + ";" + t3_1.ToString().Substring(10, 6) + ";" + t1s.ToString().Substring(0, 8) + ";");
                     }
                 else if (comboBox1.Text == "SİCİL")
-                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by sicil,kartno,tarih", con))
+                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by sicil,kartno,tarih", con))
                     {
                         komut1.Parameters.AddWithValue("@kartno", kart_no);
                         komut1.Parameters.AddWithValue("@tarih1", t1);
@@ -647,6 +653,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -660,6 +667,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -695,7 +703,7 @@ namespace EVVOLIN
                         listBox8.Items.Add((id_adi + "                     ").Substring(0, 20) + ";" + (k_kbr.ToString(format)) + ";" + (id_yer + "                    ").Substring(0, 20) + ";" + t2_1.ToString().Substring(0, 16) + ";" + t3_1.ToString().Substring(10, 6) + ";" + t1s.ToString().Substring(0, 8) + ";");
                     }
                 else if (comboBox1.Text == "K.GRUP")
-                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kart_grup,ad,soyad,kartno,tarih", con))
+                    using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kart_grup,ad,soyad,kartno,tarih", con))
                     {
                         komut1.Parameters.AddWithValue("@kartno", kart_no);
                         komut1.Parameters.AddWithValue("@tarih1", t1);
@@ -757,6 +765,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -770,6 +779,7 @@ namespace EVVOLIN
                                 tar2 = Convert.ToDateTime("00:00", enGB);
                                 tar3 = Convert.ToDateTime("00:00", enGB);
                                 t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                                t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                                 k1 = 1;
                                 k_kbr = kart_no;
                                 tar2 = Convert.ToDateTime(rd1[3]);
@@ -805,7 +815,7 @@ namespace EVVOLIN
                         listBox8.Items.Add((id_adi + "                     ").Substring(0, 20) + ";" + (k_kbr.ToString(format)) + ";" + (id_yer + "                    ").Substring(0, 20) + ";" + t2_1.ToString().Substring(0, 16) + ";" + t3_1.ToString().Substring(10, 6) + ";" + t1s.ToString().Substring(0, 8) + ";");
                     }
                 else
-                using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
+                using (var komut1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih", con))
                 {
                     // This default branch, used for any other sort choice, orders by card and
                     // time, the same as the KARTNO branch.
@@ -869,6 +879,7 @@ namespace EVVOLIN
                             tar2 = Convert.ToDateTime("00:00", enGB);
                             tar3 = Convert.ToDateTime("00:00", enGB);
                             t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                            t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                             k1 = 1;
                             k_kbr = kart_no;
                             tar2 = Convert.ToDateTime(rd1[3]);
@@ -884,6 +895,7 @@ namespace EVVOLIN
                             tar2 = Convert.ToDateTime("00:00", enGB);
                             tar3 = Convert.ToDateTime("00:00", enGB);
                             t1s = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
+                            t2_1 = Convert.ToDateTime("00:00", enGB); t3_1 = Convert.ToDateTime("00:00", enGB);
                             k1 = 1;
                             k_kbr = kart_no;
                             tar2 = Convert.ToDateTime(rd1[3]);

@@ -19,16 +19,18 @@ namespace EVVOLIN
         /// </summary>
         private void textBox203_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
+            // An empty box is skipped, as in textBox203_Leave.
+            if ((e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab) && textBox203.Text != "")
             {
                 using (SqlCeConnection cn = new SqlCeConnection(conString))
                 {
                     cn.Open();
 
                     SqlCeDataReader dr;
-                    // A non-numeric entry throws FormatException here, and nothing in this method
-                    // catches it.
-                    long kodno = Convert.ToInt64(textBox203.Text);
+                    // A non-numeric entry leaves 0, which no card has, so it is reported as a wrong
+                    // card number below.
+                    long kodno;
+                    long.TryParse(textBox203.Text, out kodno);
                     int komuttur = 0;
 
                     using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", cn))
@@ -57,8 +59,8 @@ namespace EVVOLIN
 
         private void textBox203_Leave(object sender, EventArgs e)
         {
-            // An empty box is skipped, but any other non-numeric text still throws on the
-            // conversion below.
+            // An empty box is skipped. Other non-numeric text leaves 0 and is reported as a wrong
+            // card number.
             if (textBox203.Text != "")
             {
                 using (SqlCeConnection cn = new SqlCeConnection(conString))
@@ -66,7 +68,8 @@ namespace EVVOLIN
                     cn.Open();
 
                     SqlCeDataReader dr;
-                    long kodno = Convert.ToInt64(textBox203.Text);
+                    long kodno;
+                    long.TryParse(textBox203.Text, out kodno);
                     int komuttur = 0;
 
                     using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", cn))
@@ -95,7 +98,7 @@ namespace EVVOLIN
         /// Moves a holder to a new card number: the new number must not belong to a card that has a
         /// group, a group-less row under it is dropped, then the old holder row and its pass
         /// history are copied to the new number and the old rows deleted. Nothing here runs in a
-        /// transaction, so a failure part way can leave rows under both numbers or under neither.
+        /// transaction, so a failure part way can leave rows under both numbers.
         /// </summary>
         private void button60_Click(object sender, EventArgs e)
         {
@@ -105,10 +108,13 @@ namespace EVVOLIN
 
                 SqlCeDataReader dr;
 
-                // Convert.ToInt64 throws on an empty or non-numeric box, so both numbers must be
-                // filled in before the button is pressed.
-                long yenito = Convert.ToInt64(textBox210.Text);
-                long eskito = Convert.ToInt64(textBox203.Text);
+                // Both numbers must be filled in with digits; otherwise nothing is moved.
+                long yenito, eskito;
+                if (!long.TryParse(textBox210.Text, out yenito) || !long.TryParse(textBox203.Text, out eskito))
+                {
+                    System.Windows.Forms.MessageBox.Show("HATALI KART NUMARASI!!!");
+                    return;
+                }
                 int komuttur = 0;
 
                 // A row under the new number counts as taken only when kart_grup is set. A row
@@ -122,7 +128,8 @@ namespace EVVOLIN
                         komuttur = 1;
                     }
                 }
-                if (komuttur == 1)
+                // The old number itself counts as taken, so a card is never moved onto itself.
+                if (komuttur == 1 || yenito == eskito)
                 {
                     System.Windows.Forms.MessageBox.Show("VERİLEN YENİ KART NUMARASI SİSTEMDE KAYITLI!!!");
                 }
@@ -201,6 +208,7 @@ namespace EVVOLIN
                                 catch (SqlCeException ex)
                                 {
                                     System.Windows.Forms.MessageBox.Show("insert111 " + ex.NativeError);
+                                    return;
                                 }
                             }
                         }
@@ -231,12 +239,13 @@ namespace EVVOLIN
                                 catch (SqlCeException ex)
                                 {
                                     System.Windows.Forms.MessageBox.Show("insert111 " + ex.NativeError);
+                                    return;
                                 }
                             }
                         }
                     }
-                    // The old rows are deleted only after both copies. A failed insert only shows
-                    // a message, so the delete still runs and the rows it did not copy are lost.
+                    // The old rows are deleted only after both copies. A failed insert shows a
+                    // message and stops before this, so the old rows stay.
                     using (SqlCeCommand cmd = new SqlCeCommand("DELETE from kartlar where kartno=@kartno", cn))
                     {
                         cmd.Parameters.AddWithValue("@kartno", eskito);
@@ -263,8 +272,8 @@ namespace EVVOLIN
             }
         }
         /// <summary>
-        /// Sets the department name in all pass history by card number band. The bounds are strict,
-        /// so card numbers 100000 and 200000 fall in no band and keep their old department.
+        /// Sets the department name in all pass history by card number band: below 100000, from
+        /// 100000 to below 200000, and from 200000 up.
         /// </summary>
         private void button12_Click(object sender, EventArgs e)
         {
@@ -276,20 +285,20 @@ namespace EVVOLIN
                     try { cmd.ExecuteNonQuery(); }
                     catch (SqlCeException eq)
                     {
-                        // On failure the connection is closed while the next command still runs on
-                        // it, so the later updates in this method fail too.
+                        // On failure the connection is closed and the later updates are not tried.
                         cn.Close();
                         System.Windows.Forms.MessageBox.Show("delete kartlar " + eq.NativeError);
+                        return;
                     }
                 }
 
-                using (SqlCeCommand cmd = new SqlCeCommand("update kart_hareket set bolum='ORNEK SANAYI' WHERE kartno>100000 AND kartno<200000", cn))
+                using (SqlCeCommand cmd = new SqlCeCommand("update kart_hareket set bolum='ORNEK SANAYI' WHERE kartno>=100000 AND kartno<200000", cn))
                 {
                     try { cmd.ExecuteNonQuery(); }
-                    catch (SqlCeException ex) { cn.Close(); System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError); }
+                    catch (SqlCeException ex) { cn.Close(); System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError); return; }
                 }
 
-                using (SqlCeCommand cmd = new SqlCeCommand("update kart_hareket set bolum='ORNEK ENERJI' WHERE kartno>200000 ", cn))
+                using (SqlCeCommand cmd = new SqlCeCommand("update kart_hareket set bolum='ORNEK ENERJI' WHERE kartno>=200000 ", cn))
                 {
                     try { cmd.ExecuteNonQuery(); }
                     catch (SqlCeException ex) { cn.Close(); System.Windows.Forms.MessageBox.Show("delete kartlar " + ex.NativeError); }

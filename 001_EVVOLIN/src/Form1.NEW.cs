@@ -179,19 +179,21 @@ namespace EVVOLIN
                         catch (System.Data.SqlServerCe.SqlCeException err)
                         {
                             // Native error 25016 on insert sends an existing card straight to the
-                            // update. Any other SqlCeException is swallowed and falls through to
-                            // the existence check below.
+                            // update. Any other SqlCeException is shown and the save stops.
                             if (err.NativeError == 25016)
                             {
                                 goto losguncelle;
                             }
+                            MessageBox.Show("insert kartlar " + err.NativeError);
+                            olumsuz1();
+                            goto losbit1;
                         }
 
 
                     }
                 }
-                // Non-admin saves, and admin inserts that failed with another error, reach this
-                // check. An unknown card number stops here before any UPDATE is tried.
+                // Non-admin saves reach this check. An unknown card number stops here before any
+                // UPDATE is tried.
                 using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT kartno FROM kartlar where kartno=@kartno", con))
                 {
 
@@ -451,10 +453,11 @@ namespace EVVOLIN
         private void textBox150_KeyUp(object sender, KeyEventArgs e)
         {
             // The typed number is a day count added to the start date, giving the end date. For
-            // example, a start of the 1st plus 30 gives an end 30 days later. Non-numeric text
-            // throws in Convert.
-            if (textBox150.Text != "")
-                dateTimePicker5.Value = dateTimePicker4.Value.AddDays(Convert.ToInt64(textBox150.Text));
+            // example, a start of the 1st plus 30 gives an end 30 days later. Text that is not a
+            // number leaves the end date as it is.
+            long gun;
+            if (long.TryParse(textBox150.Text, out gun))
+                dateTimePicker5.Value = dateTimePicker4.Value.AddDays(gun);
         }
 
         private void dataGridView5_CurrentCellChanged(object sender, EventArgs e)
@@ -627,10 +630,11 @@ namespace EVVOLIN
                                 }
                                 catch (System.Data.SqlServerCe.SqlCeException er)
                                 {
-                                    // On a failed delete the form keeps its values, but the list
-                                    // item below is still removed.
+                                    // On a failed delete the form keeps its values and the list
+                                    // item stays.
                                     con.Close();
                                     MessageBox.Show("delete kartlar " + er.NativeError);
+                                    return;
                                 }
 
                             }

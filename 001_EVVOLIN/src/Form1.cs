@@ -319,6 +319,12 @@ namespace EVVOLIN
                  /// </summary>
                  private void checkBox33_Click(object sender, EventArgs e)
         {
+            // The default width is set before the file is opened, as the TextChanged handler it
+            // fires writes path.txt too.
+            if (textBox152.Text == "")
+            {
+                textBox152.Text = "13";
+            }
             String yadres2 = directorym + "path.txt";
             if (File.Exists(yadres2))
             {
@@ -332,10 +338,6 @@ namespace EVVOLIN
             SW74.WriteLine(args);
             args = textBox86.Text;
             SW74.WriteLine(args);
-             if (textBox152.Text == "")
-            {
-                  textBox152.Text = "13";
-            }
             args = textBox152.Text;
             SW74.WriteLine(args);
             if (checkBox33.Checked == true)
@@ -373,16 +375,16 @@ namespace EVVOLIN
             {
                 return;
             }
-            // Only the last typed character is checked. Pasted text with a non-digit earlier in it
-            // passes here and then makes Convert.ToInt16 throw.
-            if (!char.IsNumber(Convert.ToChar(textBox152.Text.Substring(textBox152.Text.Length - 1, 1))))
+            // The whole text must be a number, typed or pasted.
+            int genislik;
+            if (!int.TryParse(textBox152.Text, out genislik))
             {
                 MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox152.Text = "";
                 return;
             }
             // Values above 13 are rejected. 13 is also the default written when the box is empty.
-            if (Convert.ToInt16(textBox152.Text) > 13)
+            if (genislik > 13)
             {
                 MessageBox.Show("Hatalı giriş. Sayı 13 den büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox152.Text = "";
@@ -467,6 +469,10 @@ namespace EVVOLIN
         /// </summary>
         private void checkBox34_Click(object sender, EventArgs e)
         {
+            if (textBox152.Text == "")
+            {
+                textBox152.Text = "13";
+            }
 
             String yadres3 = directorym + "path.txt";
             if (File.Exists(yadres3))
@@ -481,10 +487,6 @@ namespace EVVOLIN
             args = textBox86.Text;
             SW80.WriteLine(args);
 
-            if (textBox152.Text == "")
-            {
-                textBox152.Text = "13";
-            }
             args = textBox152.Text;
             SW80.WriteLine(args);
             
@@ -567,9 +569,8 @@ namespace EVVOLIN
                     oDb.Open();
                     // An empty card number becomes "0", which the query treats as "any card".
                     if (textBox100.Text == "") { textBox100.Text = "0"; }
-                    // Convert.ToInt32 throws on non-numeric input or values beyond the int range,
-                    // even though the result is stored in a long.
-                    long tkartno = Convert.ToInt32(textBox100.Text);
+                    // Convert.ToInt64 throws on non-numeric input.
+                    long tkartno = Convert.ToInt64(textBox100.Text);
                     string tkartad = textBox99.Text;
                     string tsicil = textBox98.Text;
 

@@ -187,11 +187,23 @@ INSERT INTO kartlar(kartno, ad, giris_tarih) VALUES (800, 'ILK', '2026-04-01 10:
         public void HolderMovesToANewCardNumber()
         {
             using (var app = new App(Seed + @"
-INSERT INTO kart_hareket(kartno, tarih, term_id, ad) VALUES (100, '2026-06-01 08:00:00.000', 1, 'ALI');"))
+INSERT INTO kart_hareket(kartno, tarih, term_id, ad) VALUES (100, '2026-06-01 08:00:00.000', 1, 'ALI');
+INSERT INTO kartlar(kartno, ad) VALUES (700, 'NUR');"))
             {
                 app.Text("textBox203").Text = "999";
                 app.KeyUp("textBox203_KeyUp", Keys.Return);
                 Assert.Equal("HATALI KART NUMARASI!!!", app.Boxes.Last());
+                app.Text("textBox203").Text = "12a";
+                app.KeyUp("textBox203_KeyUp", Keys.Return);
+                app.Click("textBox203_Leave");
+                Assert.Equal(3, app.Boxes.Count(b => b == "HATALI KART NUMARASI!!!"));
+                app.Click("button60_Click");
+                Assert.Equal(4, app.Boxes.Count(b => b == "HATALI KART NUMARASI!!!"));
+
+                app.Text("textBox203").Text = app.Text("textBox210").Text = "700";
+                app.Click("button60_Click");
+                Assert.Equal("VERİLEN YENİ KART NUMARASI SİSTEMDE KAYITLI!!!", app.Boxes.Last());
+                Assert.Single(app.Query("SELECT * FROM kartlar WHERE kartno = 700"));
                 app.Text("textBox203").Text = "100";
                 app.KeyUp("textBox203_KeyUp", Keys.Return);
                 Assert.Equal(new[] { "ALI", "VELI" }, new[] { app.Text("textBox204").Text, app.Text("textBox205").Text });
@@ -220,7 +232,7 @@ INSERT INTO kart_hareket(kartno, bolum) VALUES (250000, 'X');
 INSERT INTO kart_hareket(kartno, bolum) VALUES (100000, 'X');", terminal: false))
             {
                 app.Click("button12_Click");
-                Assert.Equal(new[] { "ORNEK YAPI", "X", "ORNEK SANAYI", "ORNEK ENERJI" },
+                Assert.Equal(new[] { "ORNEK YAPI", "ORNEK SANAYI", "ORNEK SANAYI", "ORNEK ENERJI" },
                     app.Query("SELECT bolum FROM kart_hareket ORDER BY kartno").Select(r => (string)r[0]));
             }
         }

@@ -16,6 +16,7 @@ INSERT INTO bolumler VALUES ('URETIM');
 INSERT INTO ipler VALUES (1, 'GIRIS KAPISI', 'GIRIS', '127.0.0.2', 9747);
 INSERT INTO ipler VALUES (2, 'CIKIS KAPISI', 'CIKIS', '127.0.0.3', 9747);
 INSERT INTO kapi VALUES (1, 'ANA KAPI', 1, 0, 2, 0);
+INSERT INTO kapi VALUES (2, 'ARKA KAPI', 9, 9, 9, 9);
 INSERT INTO kartlar(kartno, ad, soyad, sicil, bolum, kart_grup) VALUES (100, 'ALI', 'VELI', 'S1', 'URETIM', 1);
 INSERT INTO kartlar(kartno, ad, soyad, sicil, bolum, kart_grup) VALUES (200, 'AYSE', 'KARA', 'S2', 'MUHASEBE', 2);
 INSERT INTO kart_hareket VALUES (100, '2026-06-01 08:00:00.000', 1, 0, 'ALI', 'VELI', 'S1', 'URETIM', 1, 'OKUYUCU', 'GIRIS KAPISI', 0);
@@ -64,6 +65,9 @@ INSERT INTO kart_hareket VALUES (100, '2026-07-01 08:00:00.000', 1, 0, 'ALI', 'V
                 }
                 app.Click("button72_Click");
                 Assert.Equal(2, app.Get<DataGridView>("dataGridView10").RowCount);
+                app.Text("textBox100").Text = "5000000000";
+                app.Click("button72_Click");
+                Assert.Equal(0, app.Get<DataGridView>("dataGridView10").RowCount);
                 app.Text("textBox100").Text = "200";
                 app.Click("button72_Click");
                 var cards = app.Get<DataGridView>("dataGridView10");
@@ -153,6 +157,9 @@ INSERT INTO kart_hareket VALUES (300, '2026-06-01 17:00:00.000', 2, 0, 'CAN', 'E
                 app.Get<ComboBox>("comboBox1").Text = "K.GRUP";
                 app.Click("button4_Click_1");
                 Assert.Equal(new[] { "00100", "00300", "00200" }, Lines(app, "listBox8").Select(l => l.Split(';')[1]));
+                Tick(app, "dataGridView8", 1);
+                app.Click("button4_Click_1");
+                Assert.Empty(Lines(app, "listBox8"));
             }
         }
 
@@ -175,6 +182,14 @@ INSERT INTO kart_hareket VALUES (300, '2026-06-01 17:00:00.000', 2, 0, 'CAN', 'E
                 Assert.StartsWith(" SAAT RAPORU(", app.Get<Label>("label133").Text);
                 Assert.Equal(new[] { "09:00 AYSE KARA", "12:00 AYSE KARA" }, Moves(app));
                 Assert.Equal("0000000000200", Lines(app, "listBox8")[0].Split(';')[2]);
+
+                app.Text("textBox152").Text = "5";
+                app.Get<DateTimePicker>("dateTimePicker7").Value = new DateTime(2026, 7, 2);
+                app.Click("button76_Click");
+                Assert.Equal("ALI VELI            ;00100;URETIM              ;07/01/2026 08:00; 00:00;00:00:00;", Lines(app, "listBox8")[1]);
+                Tick(app, "dataGridView8", 1);
+                app.Click("button76_Click");
+                Assert.DoesNotContain(Lines(app, "listBox8"), l => l.Contains("ALI VELI"));
             }
         }
 
@@ -208,6 +223,9 @@ INSERT INTO kart_hareket VALUES (300, '2026-06-01 17:00:00.000', 2, 0, 'CAN', 'E
                 app.Get<DateTimePicker>("dateTimePicker4").Value = new DateTime(2026, 1, 1);
                 app.Text("textBox150").Text = "30";
                 app.KeyUp("textBox150_KeyUp", Keys.D0);
+                Assert.Equal(new DateTime(2026, 1, 31), app.Get<DateTimePicker>("dateTimePicker5").Value.Date);
+                app.Text("textBox150").Text = "-";
+                app.KeyUp("textBox150_KeyUp", Keys.OemMinus);
                 Assert.Equal(new DateTime(2026, 1, 31), app.Get<DateTimePicker>("dateTimePicker5").Value.Date);
             }
         }
@@ -243,6 +261,9 @@ INSERT INTO kart_hareket VALUES (300, '2026-06-01 17:00:00.000', 2, 0, 'CAN', 'E
                 Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "7", "1" }, File.ReadAllLines(pathTxt));
                 app.Click("checkBox34_Click");
                 Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "7", "1", "" }, File.ReadAllLines(pathTxt));
+                width.Text = "";
+                app.Click("checkBox34_Click");
+                Assert.Equal(new[] { "C:\\T\\", "C:\\Y\\", "13", "1", "" }, File.ReadAllLines(pathTxt));
             }
         }
     }
