@@ -16,7 +16,7 @@ namespace EVVOLIN.Tests
         }
 
         /// <summary>Chooses the found terminal and opens the setup tab, as the user does.</summary>
-        static App Connected(string extra = "")
+        static App Connected()
         {
             var app = new App(ipler: Saved);
             var grid = Found(app);
