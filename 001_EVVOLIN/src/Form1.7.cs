@@ -95,10 +95,10 @@ namespace EVVOLIN
         }
 
         /// <summary>
-        /// Moves a holder to a new card number: the new number must not belong to a card that has a
-        /// group, a group-less row under it is dropped, then the old holder row and its pass
-        /// history are copied to the new number and the old rows deleted. Nothing here runs in a
-        /// transaction, so a failure part way can leave rows under both numbers.
+        /// Moves a holder to a new card number: the new number must differ from the old one and must
+        /// not belong to a card that has a group, a group-less row under it is dropped, then the old
+        /// holder row and its pass history are copied to the new number and the old rows deleted.
+        /// Nothing here runs in a transaction, so a failure part way can leave rows under both numbers.
         /// </summary>
         private void button60_Click(object sender, EventArgs e)
         {
@@ -117,8 +117,8 @@ namespace EVVOLIN
                 }
                 int komuttur = 0;
 
-                // A row under the new number counts as taken only when kart_grup is set. A row
-                // with a null group is treated as free and is replaced below.
+                // A row under the new number counts as taken when kart_grup is set. A row with a
+                // null group is treated as free and is replaced below, unless it is the old number.
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno and kart_grup is not null ", cn))
                 {
                     cmd.Parameters.AddWithValue("@kartno", yenito);
