@@ -60,11 +60,9 @@ namespace EVVOLIN
                       // column 1 the port. Convert.ToInt16 throws for a port above 32767 or for
                       // text that is not a number.
                       i =  dataGridView1.CurrentRow.Index;
-                    object  myobject;
-                    myobject =  dataGridView1[0,i ].Value;
 
                     port = Convert.ToInt16(dataGridView1[1,i ].Value);
-                    tps = Convert.ToString(myobject);
+                    tps = Convert.ToString(dataGridView1[0,i ].Value);
 
                  nbag++;
                  // The index wraps after 90, so slots 0 to 91 can be used and the array must hold
@@ -158,7 +156,7 @@ namespace EVVOLIN
                         string replyString = new string(' ', tcpClient[nbag].ReceiveBufferSize);
                         
                         bytes = Encoding.ASCII.GetBytes(replyString);
-                        clientStream.Read(bytes, 0, (int)tcpClient[nbag].ReceiveBufferSize);
+                        clientStream.Read(bytes, 0, tcpClient[nbag].ReceiveBufferSize);
                         string returndata = System.Text.Encoding.ASCII.GetString(bytes);
                         textBox1.Text = returndata;
                         toolStripStatusLabel1.Text = "Terminal ile bağlantı kuruldu ŞİFRE giriniz ...";

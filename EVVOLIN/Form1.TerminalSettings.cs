@@ -842,7 +842,6 @@ namespace EVVOLIN
                     bytes = Encoding.ASCII.GetBytes(space);
 
                     NetworkStream serverStream = tcpClient[nbag].GetStream();
-                    sendBytes = null;
                     sendBytes = ethtx9;
 
                     serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -870,7 +869,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes = ethtx36;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -895,7 +893,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes =ethtx128;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -922,7 +919,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes = ethtx9;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -950,7 +946,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes = ethtx9;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -973,7 +968,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes = ethtx10;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);
@@ -999,7 +993,6 @@ namespace EVVOLIN
 
                 NetworkStream serverStream = tcpClient[nbag].GetStream();
 
-                sendBytes = null;
                 sendBytes = ethtx511;
 
                 serverStream.Write(sendBytes, 0, sendBytes.Length);

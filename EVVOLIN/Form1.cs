@@ -214,7 +214,7 @@ namespace EVVOLIN
                     {
                         return;
                     }
-                    listView1.Items.Add(new ListViewItem(((string)o).Split('\n')));
+                    listView1.Items.Add(new ListViewItem(s3));
                     i = dataGridView1.RowCount - 1;
                     dataGridView1.Rows.Add(1);
                     cwd = s3[0].Trim();
@@ -354,8 +354,7 @@ namespace EVVOLIN
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 colorDialog1.ShowDialog();
-                int colorCode = colorDialog1.Color.ToArgb();
-                tabPage1.BackColor = Color.FromArgb(colorCode);
+                tabPage1.BackColor = Color.FromArgb(colorDialog1.Color.ToArgb());
             }
         }
 
@@ -365,8 +364,7 @@ namespace EVVOLIN
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 colorDialog1.ShowDialog();
-                int colorCode = colorDialog1.Color.ToArgb();
-                tabPage2.BackColor = Color.FromArgb(colorCode);
+                tabPage2.BackColor = Color.FromArgb(colorDialog1.Color.ToArgb());
             }
         }
 
@@ -377,8 +375,7 @@ namespace EVVOLIN
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 colorDialog1.ShowDialog();
-                int colorCode = colorDialog1.Color.ToArgb();
-                tabPage4.BackColor = Color.FromArgb(colorCode);
+                tabPage4.BackColor = Color.FromArgb(colorDialog1.Color.ToArgb());
             }
         }
 
@@ -388,8 +385,7 @@ namespace EVVOLIN
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 colorDialog1.ShowDialog();
-                int colorCode = colorDialog1.Color.ToArgb();
-                tabPage5.BackColor = Color.FromArgb(colorCode);
+                tabPage5.BackColor = Color.FromArgb(colorDialog1.Color.ToArgb());
             }
         }        
 
@@ -778,9 +774,9 @@ namespace EVVOLIN
                 tusaktif = 1;
                 // Backspace passes through unchecked. Enter sends the value, and any other
                 // non-digit is rejected.
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != 8)
                 {
-                    if (e.KeyChar == (char)13)
+                    if (e.KeyChar == 13)
                     {
                         ethtx9[0] = 32;
                         decimal bt;
@@ -836,9 +832,9 @@ namespace EVVOLIN
             if (tusaktif != 1)
             {
                 tusaktif = 1;
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != 8)
                 {
-                    if (e.KeyChar == (char)13)
+                    if (e.KeyChar == 13)
                     {
                         // Same frame as textBox12, but with command 29.
                         ethtx9[0] = 29;
@@ -893,9 +889,9 @@ namespace EVVOLIN
             if (tusaktif != 1)
             {
                 tusaktif = 1;
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != 8)
                 {
-                    if (e.KeyChar == (char)13)
+                    if (e.KeyChar == 13)
                     {
                         // Same frame as textBox12, but with command 30.
                         ethtx9[0] = 30;
