@@ -203,7 +203,7 @@ namespace EVVOLIN
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT id_no,ip,port FROM ipler order by id_no", cn))
                 {
                     SqlCeDataReader oku = cmd.ExecuteReader();
-                    while (oku.Read() && term_say < 99)
+                    while (oku.Read() && term_say < term_id.Length)
                     {
                         term_id[term_say] = Convert.ToInt32(oku[0]);
                         term_ip[term_say] = oku[1].ToString();
@@ -313,7 +313,7 @@ namespace EVVOLIN
         /// </summary>
         private void kartyukle()
         {
-            Array.Clear(ethtx128, 0, 128);
+            Array.Clear(ethtx128, 0, ethtx128.Length);
             ethtx128[0] = 40;
             long kartno = Convert.ToInt64(textBox103.Text);
             for (int b = 0; b < 6; b++)
@@ -323,7 +323,7 @@ namespace EVVOLIN
             metin_yaz(ethtx128, 7, textBox104.Text, 16);
             metin_yaz(ethtx128, 23, textBox105.Text, 16);
             metin_yaz(ethtx128, 39, textBox106.Text, 10);
-            Array.Copy(t_grup, 0, ethtx128, 49, 45);
+            Array.Copy(t_grup, 0, ethtx128, 49, t_grup.Length);
             ethtx128[94] = Convert.ToByte(dateTimePicker4.Value.Day);
             ethtx128[95] = Convert.ToByte(dateTimePicker4.Value.Month);
             ethtx128[96] = Convert.ToByte(dateTimePicker4.Value.Year % 100);
@@ -351,7 +351,7 @@ namespace EVVOLIN
         private void kartsil()
         {
             ipleri_oku();
-            Array.Clear(ethtx128, 0, 128);
+            Array.Clear(ethtx128, 0, ethtx128.Length);
             ethtx128[0] = 41;
             long kartno = Convert.ToInt64(textBox103.Text);
             for (int b = 0; b < 6; b++)
