@@ -54,9 +54,9 @@ namespace EVVOLIN
                 }
 
                 // Holds one flag character per terminal id, from 0 to 98. A checked terminal id
-                // must fall in that range, or indexing c1 throws.
+                // must fall in that range, or indexing terminal_isaret throws.
                 string p1 = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-                char[] c1 = p1.ToCharArray();
+                char[] terminal_isaret = p1.ToCharArray();
 
                 i = 0;
                 toplam = 0;
@@ -86,8 +86,9 @@ namespace EVVOLIN
                         k_id = Convert.ToInt16(dataGridView9[1, t].Value);
                 }
 
-                // Marks every checked terminal in c1, then copies the marked ids in ascending
-                // order into id1..id25. Marked ids past the 25th are not passed to the query.
+                // Marks every checked terminal in terminal_isaret, then copies the marked ids in
+                // ascending order into id1..id25. Marked ids past the 25th are not passed to the
+                // query.
                 if (k_id != 0)
                 {
                     for (t = 0; t  < dataGridView9.RowCount; t ++)
@@ -95,14 +96,14 @@ namespace EVVOLIN
                         if (Convert.ToBoolean(dataGridView9[0, t].Value))
                         {
                             int id = Convert.ToInt32(dataGridView9[1, t].Value);
-                            c1[id] = '1';
+                            terminal_isaret[id] = '1';
                         }
                     }
                     p1 = "";
                     int lor = 0;
-                    for ( id_no = 0; id_no < 99; id_no++)
+                    for ( id_no = 0; id_no < terminal_isaret.Length; id_no++)
                     {
-                        if (c1[id_no].ToString() == "1")
+                        if (terminal_isaret[id_no].ToString() == "1")
                         {
                             lor++;
                             if (lor == 1) id1 = id_no;

@@ -106,7 +106,7 @@ namespace EVVOLIN
                 // 99 positions, so ids from 0 to 98 can be marked, and the scan below walks them
                 // all in ascending order.
                 string from1 = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-                char[] chArray = from1.ToCharArray();
+                char[] terminal_isaret = from1.ToCharArray();
 
 
 
@@ -174,10 +174,10 @@ namespace EVVOLIN
                         if (Convert.ToBoolean(dataGridView9[0, sira].Value))
                         {
                             int id = Convert.ToInt32(dataGridView9[1, sira].Value);
-                            // The id is used directly as an index into chArray, so it must lie
-                            // between 0 and 98. A ticked row with an empty id cell converts to 0
-                            // and marks position 0.
-                            chArray[id] = '1';
+                            // The id is used directly as an index into terminal_isaret, so it
+                            // must lie between 0 and 98. A ticked row with an empty id cell
+                            // converts to 0 and marks position 0.
+                            terminal_isaret[id] = '1';
 
                         }    // secili ise
                     }        // tüm idler
@@ -188,9 +188,9 @@ namespace EVVOLIN
                     // marked ids reach the query, and later ones are dropped without notice. Slots
                     // that are not used stay 0, so when a filter is active the IN list also
                     // matches term_id 0.
-                    for (sayac = 0; sayac < 99; sayac++)
+                    for (sayac = 0; sayac < terminal_isaret.Length; sayac++)
                     {
-                        if (chArray[sayac].ToString() == "1")
+                        if (terminal_isaret[sayac].ToString() == "1")
                         {
                             adet++;
                             switch (adet)

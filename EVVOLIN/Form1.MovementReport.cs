@@ -53,7 +53,7 @@ namespace EVVOLIN {
                 // selected id sets its slot to '1'. Marking the same id twice leaves one flag, so
                 // duplicate selections collapse.
                 text = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-                char[] delimitedChars = text.ToCharArray();
+                char[] terminal_isaret = text.ToCharArray();
 
                 ktoplam = 0;
                 savunma1 = 0;
@@ -116,7 +116,7 @@ namespace EVVOLIN {
                             // next line.
                             int secilen_id = Convert.ToInt32(dataGridView9[1, i].Value);
 
-                            delimitedChars[secilen_id] = '1';
+                            terminal_isaret[secilen_id] = '1';
                         }
                         i++;
                     }
@@ -126,8 +126,8 @@ namespace EVVOLIN {
                     // the first 25 flagged ids get a slot, and any further ones are not used by
                     // the query. Unused slots keep 0, so terminal 0 is always part of the IN list
                     // when the filter is on.
-                    for (i = 0; i < 99; i++) {
-                        if (delimitedChars[i].ToString() == "1") {
+                    for (i = 0; i < terminal_isaret.Length; i++) {
+                        if (terminal_isaret[i].ToString() == "1") {
                             secilen_sayisi = secilen_sayisi + 1;
                             if (secilen_sayisi == 1) { cgiris_id_sy1 = i; }
                             if (secilen_sayisi == 2) { cgiris_id_sy2 = i; }

@@ -99,7 +99,7 @@ namespace EVVOLIN
                 // only ids 0 to 98 fit. A checked terminal with a larger id makes the index step
                 // below throw.
                 string dizi1 = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000";
-                char[] chars1 = dizi1.ToCharArray();
+                char[] terminal_isaret = dizi1.ToCharArray();
                 pp = 0;
                 s = 0;
 
@@ -167,7 +167,7 @@ namespace EVVOLIN
                             // Convert.ToInt32 on a null cell gives 0. A checked row with an empty
                             // id therefore marks slot 0 rather than failing.
                             int tid = Convert.ToInt32(dataGridView9[1, kn].Value);
-                            chars1[tid] = '1';
+                            terminal_isaret[tid] = '1';
 
                         }
 
@@ -177,9 +177,9 @@ namespace EVVOLIN
                     // Scanning the flags in index order fills id1..id25 in ascending id order,
                     // with each id once even if it is checked twice. Ids past the 25th set flag
                     // are not stored and so are not part of the filter.
-                    for (int jj = 0; jj < 99; jj++)
+                    for (int jj = 0; jj < terminal_isaret.Length; jj++)
                     {
-                        if (chars1[jj].ToString() == "1")
+                        if (terminal_isaret[jj].ToString() == "1")
                         {
                             tc++;
                             // Slots that no set flag reaches keep their value of 0. They are still
